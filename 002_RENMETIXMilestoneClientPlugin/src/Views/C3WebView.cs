@@ -1,0 +1,141 @@
+namespace RENMETIX.Milestone.ClientPlugin.Views
+{
+    using System;
+    using System.ComponentModel;
+    using System.Reactive;
+    using System.Reactive.Linq;
+    using System.Windows.Forms;
+
+    using CefSharp;
+    using CefSharp.WinForms;
+
+    using global::ReactiveUI;
+
+    using VideoOS.Platform.Client;
+
+    using RENMETIX.Milestone.ClientPlugin.ViewModel;
+    using RENMETIX.Milestone.Common.CefSharp;
+    using RENMETIX.Milestone.Common.ReactiveUI;
+
+#pragma warning disable RCS1019 // Order modifiers
+    public sealed class C3WebView : ViewItemUserControl, IViewFor<C3WebViewModel>
+#pragma warning restore RCS1019 // Order modifiers
+    {
+        private readonly string landingPage;
+
+        private ChromiumWebBrowser browser;
+
+        private IContainer components;
+
+        private Label lbError;
+
+        private Panel panel1;
+
+#pragma warning disable RCS1213 // Remove unused member declaration.
+        private ReactiveCommand<string, Unit> LoadPage { get; }
+
+        private ReactiveCommand<string, Unit> ExecuteLocalStorageScript { get; }
+#pragma warning restore RCS1213 // Remove unused member declaration.
+
+        public C3WebViewModel ViewModel { get; set; }
+
+        object IViewFor.ViewModel
+        {
+            get => ViewModel;
+            set => ViewModel = (C3WebViewModel)value;
+        }
+
+        private void InitBrowser()
+        {
+            // The browser starts with an empty address. Pages only arrive through LoadPage.
+            browser = new ChromiumWebBrowser(string.Empty)
+            {
+                Dock = DockStyle.Fill,
+                BrowserSettings = new BrowserSettings { LocalStorage = CefState.Enabled },
+                DownloadHandler = new DownloadHandler(),
+            };
+
+            // The third argument registers the object for asynchronous binding, so page scripts
+            // reach it as cefSharpCb and its calls return promises.
+            browser.JavascriptObjectRepository.Register("cefSharpCb", new CefSharpCloseCallback(browser), true);
+
+            Controls.Add(browser);
+        }
+
+        private void InitBindings()
+        {
+            // Everything registered through d is disposed when the view deactivates, so the
+            // bindings and browser event subscriptions last only while the view is active.
+            this.WhenActivated(d =>
+            {
+                d(this.OneWayBind(ViewModel, vm => vm.HasError, v => v.lbError.Visible));
+                d(this.OneWayBind(ViewModel, vm => vm.ServerURL, v => v.lbError.Text));
+                // WhenAnyValue emits the current value at once, so the current page is requested
+                // as soon as the view activates, and again on each later change.
+                d(this.WhenAnyValue(x => x.ViewModel.CurrentPage).InvokeCommand(this.LoadPage));
+
+                // LoadError is raised off the UI thread. ObserveOn moves it to the UI thread
+                // before HasError, which is bound to a label, is changed.
+                d(browser.BrowserEvents()
+                 .LoadError
+                 .ObserveOn(RxApp.MainThreadScheduler)
+                 .Subscribe(_ =>
+                 {
+                     ViewModel.HasError = true;
+                 }));
+
+                // FrameLoadEnd fires for every frame, child frames included, so one page can
+                // request the script more than once.
+                d(browser.BrowserEvents()
+                 .FrameLoadEnd
+                 .Select(_ => Unit.Default)
+                 .InvokeCommand(this.ViewModel.GetLocalStorageScript));
+
+                d(this.ViewModel.GetLocalStorageScript.InvokeCommand(this.ExecuteLocalStorageScript));
+            });
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            lbError = new Label();
+            panel1 = new Panel();
+            panel1.SuspendLayout();
+            SuspendLayout();
+
+            lbError.Dock = DockStyle.Fill;
+            lbError.ForeColor = System.Drawing.Color.Firebrick;
+            lbError.Location = new System.Drawing.Point(0, 0);
+            lbError.Margin = new Padding(2, 0, 2, 0);
+            lbError.Name = "lbError";
+            lbError.Size = new System.Drawing.Size(200, 100);
+            lbError.TabIndex = 0;
+            lbError.Text = "Connection Error";
+            lbError.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+
+            panel1.Controls.Add(lbError);
+            panel1.Location = new System.Drawing.Point(115, 109);
+            panel1.Name = "panel1";
+            panel1.Size = new System.Drawing.Size(200, 100);
+            panel1.TabIndex = 2;
+            panel1.Visible = false;
+
+            AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
+            Controls.Add(panel1);
+            Name = "C3WebView";
+            Size = new System.Drawing.Size(943, 532);
+            panel1.ResumeLayout(false);
+            ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,132 @@
+using RENMETIX.Milestone.Common.Models;
+using DynamicData.Binding;
+using FluentValidation.Results;
+using ReactiveUI;
+using ReactiveUI.Events;
+using ReactiveUI.Fody.Helpers;
+using System;
+using System.Linq;
+using System.Reactive.Disposables;
+using System.Reactive.Linq;
+
+namespace RENMETIX.Milestone.ManagementPlugin.ReactiveUI
+{
+    /// <summary>
+    /// Tracks which fields of one server configuration the user has touched. Each flag becomes true
+    /// on the first emitted value and never goes back to false while this instance lives.
+    /// </summary>
+    public class ChangeObserver : ReactiveObject, IDisposable
+    {
+        /// <summary>
+        /// Owns every subscription made in InitSubscriptions; disposing it stops all change
+        /// tracking at once.
+        /// </summary>
+        private readonly CompositeDisposable d;
+        private readonly C3ServerConfiguration serverConfig;
+
+        public ChangeObserver(C3ServerConfiguration serverConfig)
+        {
+            this.serverConfig = serverConfig;
+            d = new CompositeDisposable();
+            // Runs after serverConfig is assigned, because every subscription reads from it.
+            InitSubscriptions();
+        }
+
+        /// <summary>
+        /// Filled in by ReactiveUI.Fody from the ToPropertyEx calls below; the getter has no body
+        /// of its own.
+        /// </summary>
+        [ObservableAsProperty] public bool IsNameChanged { get; }
+        [ObservableAsProperty] public bool IsC3HostChanged { get; }
+        [ObservableAsProperty] public bool IsC3PortChanged { get; }
+        [ObservableAsProperty] public bool IsC3UsernameChanged { get; }
+        [ObservableAsProperty] public bool IsC3PasswordChanged { get; }
+        [ObservableAsProperty] public bool IsC3APITokenChanged { get; }
+        [ObservableAsProperty] public bool IsMilestoneUsernameChanged { get; }
+        [ObservableAsProperty] public bool IsMilestonePasswordChanged { get; }
+        [ObservableAsProperty] public bool IsMilestonePortChanged { get; }
+        [ObservableAsProperty] public bool IsMilestoneHostChanged { get; }
+        [ObservableAsProperty] public bool IsAnalyticsEventPortChanged { get; }
+        [ObservableAsProperty] public bool IsAuthenticationKindChanged { get; }
+        [ObservableAsProperty] public bool IsNodeIdChanged { get; }
+
+        /// <summary>
+        /// Must be called when the edited configuration is closed, or the subscriptions keep this
+        /// observer attached to serverConfig.
+        /// </summary>
+        public void Dispose()
+        {
+            d.Dispose();
+        }
+
+        private void InitSubscriptions()
+        {
+            // Every value is mapped to true, so any emission counts as a change, including a
+            // repeat of the old value.
+            serverConfig.WhenValueChanged(x => x.Name)
+                .Select(_ => true)
+                .ToPropertyEx(this, vm => vm.IsNameChanged)
+                .DisposeWith(d);
+
+            serverConfig.WhenValueChanged(x => x.C3Port)
+                .Select(_ => true)
+                .ToPropertyEx(this, vm => vm.IsC3PortChanged)
+                .DisposeWith(d);
+
+            serverConfig.WhenValueChanged(x => x.C3Host)
+                .Select(_ => true)
+                .ToPropertyEx(this, vm => vm.IsC3HostChanged)
+                .DisposeWith(d);
+
+            serverConfig.WhenValueChanged(x => x.C3Username)
+                .Select(_ => true)
+                .ToPropertyEx(this, vm => vm.IsC3UsernameChanged)
+                .DisposeWith(d);
+
+            serverConfig.WhenValueChanged(x => x.C3Password)
+                .Select(_ => true)
+                .ToPropertyEx(this, vm => vm.IsC3PasswordChanged)
+                .DisposeWith(d);
+
+            serverConfig.WhenValueChanged(x => x.C3APIToken)
+                .Select(_ => true)
+                .ToPropertyEx(this, vm => vm.IsC3APITokenChanged)
+                .DisposeWith(d);
+
+            serverConfig.WhenValueChanged(x => x.MilestoneUsername)
+                .Select(_ => true)
+                .ToPropertyEx(this, vm => vm.IsMilestoneUsernameChanged)
+                .DisposeWith(d);
+
+            serverConfig.WhenValueChanged(x => x.MilestonePassword)
+                .Select(_ => true)
+                .ToPropertyEx(this, vm => vm.IsMilestonePasswordChanged)
+                .DisposeWith(d);
+
+            serverConfig.WhenValueChanged(x => x.MilestonePort)
+                .Select(_ => true)
+                .ToPropertyEx(this, vm => vm.IsMilestonePortChanged)
+                .DisposeWith(d);
+
+            serverConfig.WhenValueChanged(x => x.AnalyticsEventPort)
+                .Select(_ => true)
+                .ToPropertyEx(this, vm => vm.IsAnalyticsEventPortChanged)
+                .DisposeWith(d);
+
+            serverConfig.WhenValueChanged(x => x.MilestoneHost)
+                .Select(_ => true)
+                .ToPropertyEx(this, vm => vm.IsMilestoneHostChanged)
+                .DisposeWith(d);
+
+            serverConfig.WhenValueChanged(x => x.AuthenticationKind)
+                .Select(_ => true)
+                .ToPropertyEx(this, vm => vm.IsAuthenticationKindChanged)
+                .DisposeWith(d);
+
+            serverConfig.WhenValueChanged(x => x.NodeId)
+                .Select(_ => true)
+                .ToPropertyEx(this, vm => vm.IsNodeIdChanged)
+                .DisposeWith(d);
+        }
+    }
+}

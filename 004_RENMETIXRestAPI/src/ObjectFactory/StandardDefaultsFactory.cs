@@ -1,0 +1,9 @@
+namespace RENMETIX.RestAPI.ObjectFactory
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class StandardDefaultsFactory
+    {
+    }
+}
