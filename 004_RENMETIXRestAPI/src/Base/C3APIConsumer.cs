@@ -117,7 +117,7 @@ namespace RENMETIX.RestAPI.Base
         /// The base URL is reset from the configuration on every request so that a changed host or
         /// port takes effect without a new client.
         /// </summary>
-        protected IRestRequest CreateRequest(string resource, Method method, string contentType = "application/json")
+        protected IRestRequest CreateRequest(string resource, Method method = Method.GET, string contentType = "application/json")
         {
             restClient.BaseUrl = new Uri($"{connectionConfig.Host}:{connectionConfig.Port}");
             var request = new RestRequest
