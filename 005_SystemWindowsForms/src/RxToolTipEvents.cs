@@ -6,7 +6,7 @@ namespace System.Windows.Forms
     /// Adds the tooltip's Draw and Popup events on top of the component streams from the base
     /// class.
     /// </summary>
-    public class RxToolTipEvents : RxComponentEvents
+    public class RxToolTipEvents : System.ComponentModel.RxComponentEvents
     {
         private readonly ToolTip _data;
 
