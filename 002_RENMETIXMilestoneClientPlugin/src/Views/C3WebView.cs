@@ -31,6 +31,35 @@ namespace RENMETIX.Milestone.ClientPlugin.Views
 
         private Panel panel1;
 
+        /// <summary>
+        /// The view model must exist before InitBindings reads it, and the browser before the
+        /// commands that drive it.
+        /// </summary>
+        /// <param name="isFullClient">True for the whole web client: it starts at the server's root and, in the operator client, shows the CountVis view chosen in the side panel.</param>
+        /// <param name="landingPage">The page shown, relative to the server's address ("" is the root).</param>
+        /// <param name="isV2Page">True when the landing page is a route of the single-page v2 web client ("v2/#/…"), which is reloaded once the token is stored.</param>
+        public C3WebView(bool isFullClient, string landingPage, bool isV2Page)
+        {
+            this.landingPage = landingPage;
+            ViewModel = new C3WebViewModel(isFullClient, this.landingPage, isV2Page);
+
+            InitializeComponent();
+
+            InitBrowser();
+
+            // No server chosen yet gives no page, and nothing is loaded.
+            LoadPage = ReactiveCommand.Create<string>(url =>
+            {
+                if (!string.IsNullOrEmpty(url))
+                {
+                    browser.Load(url);
+                }
+            });
+            ExecuteLocalStorageScript = ReactiveCommand.Create<string>(script => browser.ExecuteScriptAsync(script));
+
+            InitBindings();
+        }
+
 #pragma warning disable RCS1213 // Remove unused member declaration.
         private ReactiveCommand<string, Unit> LoadPage { get; }
 
@@ -68,14 +97,14 @@ namespace RENMETIX.Milestone.ClientPlugin.Views
             // bindings and browser event subscriptions last only while the view is active.
             this.WhenActivated(d =>
             {
-                d(this.OneWayBind(ViewModel, vm => vm.HasError, v => v.lbError.Visible));
+                d(this.OneWayBind(ViewModel, vm => vm.HasError, v => v.panel1.Visible));
                 d(this.OneWayBind(ViewModel, vm => vm.ServerURL, v => v.lbError.Text));
                 // WhenAnyValue emits the current value at once, so the current page is requested
                 // as soon as the view activates, and again on each later change.
                 d(this.WhenAnyValue(x => x.ViewModel.CurrentPage).InvokeCommand(this.LoadPage));
 
                 // LoadError is raised off the UI thread. ObserveOn moves it to the UI thread
-                // before HasError, which is bound to a label, is changed.
+                // before HasError, which is bound to the error panel, is changed.
                 d(browser.BrowserEvents()
                  .LoadError
                  .ObserveOn(RxApp.MainThreadScheduler)

@@ -91,9 +91,9 @@ namespace RENMETIX.Milestone.ClientPlugin.Views
                         return;
                     }                    
 
-                    // A new entry with only APIToken, Name and Host is broadcast instead of the
+                    // A new entry with only APIToken, Name, Host and Port is broadcast instead of the
                     // listed instance.
-                    MessageBus.Current.SendMessage(new C3ServerListEntry { APIToken = selected.APIToken, Name = selected.Name, Host = selected.Host });
+                    MessageBus.Current.SendMessage(new C3ServerListEntry { APIToken = selected.APIToken, Name = selected.Name, Host = selected.Host, Port = selected.Port });
                 }));
             });
         }
