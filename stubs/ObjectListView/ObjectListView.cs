@@ -150,8 +150,9 @@ namespace BrightIdeasSoftware
 
         /// <summary>
         /// Reads the kept objects and their aspects again, keeping the selection on the same objects.
+        /// Hides Control.Refresh, which WinForms itself calls (e.g. on Enabled or Visible changes).
         /// </summary>
-        public override void Refresh()
+        public new void Refresh()
         {
             BuildList();
             base.Refresh();

@@ -60,9 +60,14 @@ namespace RENMETIX.Milestone.ClientPlugin.ViewModel
                 {
                     apiToken = x.server.Item3;
                     ServerURL = $"{x.server.Item1}:{x.server.Item2}";
-                    // A new page starts without the error of the previous one.
-                    HasError = false;
-                    CurrentPage = $"{ServerURL}/{x.page}";
+                    // A new page starts without the error of the previous one; the same page is
+                    // not loaded again and keeps its error.
+                    var page = $"{ServerURL}/{x.page}";
+                    if (page != CurrentPage)
+                    {
+                        HasError = false;
+                        CurrentPage = page;
+                    }
                 });
 
             // The single-page v2 client reads the token only when it starts, so it is reloaded

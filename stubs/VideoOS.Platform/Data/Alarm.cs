@@ -22,6 +22,30 @@ namespace VideoOS.Platform.Data
         public List<Reference> ReferenceList { get; set; } = new List<Reference>();
 
         public string Description { get; set; }
+
+        /// <summary>
+        /// The objects the analytics found (e.g. a face), each with its place in the frame.
+        /// </summary>
+        public List<AnalyticsObject> ObjectList { get; set; } = new List<AnalyticsObject>();
+    }
+
+    /// <summary>
+    /// An object found by the analytics and where it is in the frame.
+    /// </summary>
+    public class AnalyticsObject
+    {
+        public BoundingBox BoundingBox { get; set; }
+    }
+
+    /// <summary>
+    /// A rectangle in the frame, in fractions of the frame's width and height (0 to 1).
+    /// </summary>
+    public class BoundingBox
+    {
+        public double Top { get; set; }
+        public double Left { get; set; }
+        public double Bottom { get; set; }
+        public double Right { get; set; }
     }
 
     /// <summary>

@@ -676,6 +676,8 @@ namespace RENMETIX.Milestone.Client.AlarmView.AlarmViewItem
                     // New alarms are appended after every loaded one, so they always sit above the
                     // current index.
                     alarms.Add(newAlarm.Alarm);
+                    // A view that opened with no alarm never enabled Next; the new alarm is reached through it.
+                    NextEnabled = true;
                    
                 }
             }

@@ -59,10 +59,16 @@ namespace RENMETIX.Milestone.Client.AlarmView.SettingsPanel
         public override void Init()
         {
             LoadProperties(true);
+            this.HasError = false;
             // The flag is stored with bool.ToString, so only the exact text "True" enables it.
             this.PopupEnabled = this.GetProperty(enabledPropKey) == "True";
             this.SelectedC3ServerName = this.GetProperty(c3ServerPropKey);
             this.EnabledMessages = this.GetProperty(enabledMsgsPropKey);
+            // Without a saved list, the default types apply, e.g. "FACE_RECOGNIZED;FACE_TEST".
+            if (this.EnabledMessages == null)
+            {
+                this.EnabledMessages = this.defaultMessages;
+            }
 
             List<Item> items = VideoOS.Platform.Configuration.Instance.GetItemConfigurations(new Guid("c15f6643-bf17-4a0e-9cdd-74ed895a73a5"), null, AlarmViewPluginDefinition.C3ServerKind);
             this.C3Servers = items.Select(item => item.Name).ToList();
@@ -84,11 +90,6 @@ namespace RENMETIX.Milestone.Client.AlarmView.SettingsPanel
             }
 
             this.SelectedC3Server = items.Where(x => x.Name == this.SelectedC3ServerName).First();
-            // Without a saved list, the default types apply, e.g. "FACE_RECOGNIZED;FACE_TEST".
-            if (this.EnabledMessages == null)
-            {
-                this.EnabledMessages = this.defaultMessages;
-            }
 
             if (this.SelectedC3ServerName == null)
             {
