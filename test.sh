@@ -10,7 +10,7 @@ export MONO_IOMAP=all
 out=$(mktemp)
 status=0
 xvfb-run -a mono "$runner" "${dlls[@]}" -noshadow -parallel none 2>&1 | tee "$out" || status=$?
-sum() { grep -oE "$1: [0-9]+" "$out" | awk '{s+=$2} END {print s+0}'; }
+sum() { grep -oE "$1: +[0-9]+" "$out" | awk '{s+=$2} END {print s+0}' || true; }
 total=$(sum Total); failed=$(sum Failed); errors=$(sum Errors); skipped=$(sum Skipped)
 rm -f "$out"
 echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
