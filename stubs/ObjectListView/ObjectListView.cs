@@ -94,7 +94,7 @@ namespace BrightIdeasSoftware
         public object SelectedObject
         {
             get => SelectedItem?.RowObject;
-            set => Select(value);
+            set => SelectModel(value);
         }
 
         public IRenderer DefaultRenderer { get; set; }
@@ -193,7 +193,7 @@ namespace BrightIdeasSoftware
             var item = Items.OfType<OLVListItem>().FirstOrDefault(i => Equals(i.RowObject, model));
             if (item != null && button != MouseButtons.Middle)
             {
-                Select(item.RowObject);
+                SelectModel(item.RowObject);
             }
 
             var location = item != null && IsHandleCreated ? item.Bounds.Location : Point.Empty;
@@ -250,7 +250,7 @@ namespace BrightIdeasSoftware
             return null;
         }
 
-        private void Select(object model)
+        private void SelectModel(object model)
         {
             var before = SelectedObjects();
             selectionEventsSuppressed++;
