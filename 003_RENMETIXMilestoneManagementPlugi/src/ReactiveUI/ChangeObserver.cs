@@ -2,7 +2,6 @@ using RENMETIX.Milestone.Common.Models;
 using DynamicData.Binding;
 using FluentValidation.Results;
 using ReactiveUI;
-using ReactiveUI.Events;
 using ReactiveUI.Fody.Helpers;
 using System;
 using System.Linq;

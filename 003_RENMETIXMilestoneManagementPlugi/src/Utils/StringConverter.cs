@@ -84,9 +84,9 @@ namespace RENMETIX.Milestone.ManagementPlugin.Utils
 				throw new ArgumentException("Only type long is allowed");
 			}
 
-			// The format shows hours of the day only. 90,000,000 ms is 1 day 1 hour and shows as
-			// "01:00:00", because whole days are dropped.
-			return TimeSpan.FromMilliseconds(intValue).ToString("hh\\:mm\\:ss");
+			// The value is in seconds. The format shows hours of the day only. 90,000 s is 1 day
+			// 1 hour and shows as "01:00:00", because whole days are dropped.
+			return TimeSpan.FromSeconds(intValue).ToString("hh\\:mm\\:ss");
 		}
 	}
 }

@@ -125,12 +125,12 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 				var status = await c3Proxy.Status.GetAsync();
 				Nodes = result.Nodes;
 
-				// Only forwarding and gateway products are listed; channels of any other product
-				// kind from the load result are dropped here.
+				// Only the products the plug-in handles (ArealVis, ObjectVis, CountVis) are listed;
+				// channels of any other product kind from the load result are dropped here.
 				channelCache.AddOrUpdate(result.Channels.Where(c =>
-					c.Product == C3ProductKind.C3ForwardClouna ||
-					c.Product == C3ProductKind.C3ForwardElas ||
-					c.Product == C3ProductKind.C3Gateway));
+					c.Product == C3ProductKind.ArealVis ||
+					c.Product == C3ProductKind.ObjectVis ||
+					c.Product == C3ProductKind.CountVis));
 
 				// If the status reply has no entry for the configured node, the method returns
 				// before the timer starts and the list stays in its previous enabled state.

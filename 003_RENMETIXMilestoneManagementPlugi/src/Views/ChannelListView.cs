@@ -11,10 +11,12 @@ using RENMETIX.Milestone.ManagementPlugin.ReactiveUI.Converters;
 using RENMETIX.Milestone.ManagementPlugin.Utils;
 using RENMETIX.Milestone.ManagementPlugin.ViewModels;
 using RENMETIX.Milestone.ManagementPlugin.Views.Dialogs;
+using RENMETIX.Milestone.ClientPlugin.Views;
 using RENMETIX.RestAPI.Nodes;
 using DynamicData;
 using DynamicData.Kernel;
 using ReactiveUI;
+using StringConverter = RENMETIX.Milestone.ManagementPlugin.Utils.StringConverter;
 
 namespace RENMETIX.Milestone.ManagementPlugin.Views
 {
@@ -64,6 +66,8 @@ namespace RENMETIX.Milestone.ManagementPlugin.Views
             channelOlv.RowHeight = 25;
             channelOlv.Font = new Font(channelOlv.Font.FontFamily, 10f);
             channelOlv.SpaceBetweenGroups = 20;
+            // Rows repaint when their entry raises PropertyChanged, e.g. after a status update.
+            channelOlv.UseNotifyPropertyChanged = true;
 
             colProduct.GroupFormatter = (group, _) =>
             {
@@ -211,6 +215,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.Views
                 editMenuItem,
                 deleteMenuItem,
                 verifySelectedMenuItem,
+                verifyAllMenuItem,
                 new ToolStripSeparator(),
                 upDowngradeMenuItem,
             });

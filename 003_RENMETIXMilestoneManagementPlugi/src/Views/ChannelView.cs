@@ -6,7 +6,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.Views
     using RENMETIX.Milestone.Common.ReactiveUI.Converters;
     using RENMETIX.Milestone.ManagementPlugin.Properties;
     using RENMETIX.Milestone.ManagementPlugin.ViewModels;
-    using ReactiveUI;
+    using global::ReactiveUI;
 
     public sealed partial class ChannelView : UserControl, IViewFor<ChannelViewModel>
     {

@@ -2,9 +2,11 @@ namespace RENMETIX.Milestone.ManagementPlugin.Views
 {
     using System;
     using System.Reactive;
+    using System.Reactive.Linq;
     using System.Windows.Forms;
+    using RENMETIX.Milestone.ClientPlugin.Views;
     using RENMETIX.Milestone.ManagementPlugin.ViewModels;
-    using ReactiveUI;
+    using global::ReactiveUI;
 
     public partial class MainView : UserControl, IViewFor<MainViewModel>
     {
@@ -16,6 +18,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.Views
         private readonly C3WebView sysLogWebView;
         private readonly C3WebView faceLogWebView;
         private readonly C3WebView lprLogWebView;
+        private EventHandler configurationChanged;
 
         public MainView()
         {
@@ -47,6 +50,9 @@ namespace RENMETIX.Milestone.ManagementPlugin.Views
 
             this.configView = new Configuration.ConfigurationUpdateView { Dock = DockStyle.Fill };
             this.pageConfig.Controls.Add(this.configView);
+            // An applied edit (Apply, or saving anyway after a failed check) is reported to the host.
+            this.configView.ViewModel.Update.Merge(this.configView.ViewModel.ForceCreate)
+                .Subscribe(_ => this.configurationChanged?.Invoke(this, EventArgs.Empty));
 
             this.eventLogWebView = new C3WebView(false, "eventlog", false)
             {
@@ -92,10 +98,12 @@ namespace RENMETIX.Milestone.ManagementPlugin.Views
 
         public void AddConfigurationChangedHandler(EventHandler handler)
         {
+            this.configurationChanged += handler;
         }
 
         public void ClearConfigurationChangedHandler(EventHandler handler)
         {
+            this.configurationChanged -= handler;
         }
 
         private void SwitchToChannelPage()

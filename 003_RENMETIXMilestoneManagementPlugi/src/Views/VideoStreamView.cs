@@ -5,7 +5,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.Views
     using System.Reactive;
     using System.Windows.Forms;
     using RENMETIX.Milestone.ManagementPlugin.ViewModels;
-    using ReactiveUI;
+    using global::ReactiveUI;
     using VideoOS.Platform;
     using VideoOS.Platform.Admin;
 
