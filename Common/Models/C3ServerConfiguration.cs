@@ -16,10 +16,10 @@ namespace RENMETIX.Milestone.Common.Models
     {
         #region Item property keys
 
-        // The first three keys are read by the alarm plug-in as well, so they are fixed.
-        private const string C3HostKey = "c3Host";
-        private const string C3PortKey = "c3Port";
-        private const string C3APITokenKey = "c3APIToken";
+        // The first three keys are read by the alarm and operator-client plug-ins as well, so they are fixed.
+        public const string C3HostKey = "c3Host";
+        public const string C3PortKey = "c3Port";
+        public const string C3APITokenKey = "c3APIToken";
         private const string C3UsernameKey = "c3Username";
         private const string C3PasswordKey = "c3Password";
         private const string MilestoneHostKey = "milestoneHost";

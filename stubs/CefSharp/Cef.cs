@@ -12,7 +12,7 @@ namespace CefSharp
         /// <summary>
         /// True between <see cref="Initialize"/> and <see cref="Shutdown"/>.
         /// </summary>
-        public static bool IsInitialized { get; private set; }
+        public static bool IsInitialized => Settings != null;
 
         /// <summary>
         /// The settings of the last <see cref="Initialize"/>; null while not initialized.
@@ -25,7 +25,6 @@ namespace CefSharp
         public static bool Initialize(CefSettings settings)
         {
             Settings = settings;
-            IsInitialized = true;
             return true;
         }
 
@@ -35,7 +34,6 @@ namespace CefSharp
         public static void Shutdown()
         {
             Settings = null;
-            IsInitialized = false;
         }
     }
 }

@@ -84,17 +84,7 @@ namespace BrightIdeasSoftware
         public OLVListItem SelectedItem
         {
             get => SelectedItems.Count > 0 ? SelectedItems[0] as OLVListItem : null;
-            set => SelectedObject = value?.RowObject;
-        }
-
-        /// <summary>
-        /// The object of the selected row; setting it selects that object's row (null or an object
-        /// not shown clears the selection).
-        /// </summary>
-        public object SelectedObject
-        {
-            get => SelectedItem?.RowObject;
-            set => SelectModel(value);
+            set => SelectModel(value?.RowObject);
         }
 
         public IRenderer DefaultRenderer { get; set; }

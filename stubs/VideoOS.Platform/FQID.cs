@@ -37,11 +37,6 @@ namespace VideoOS.Platform
         {
             return ServerId.GetHashCode() ^ ObjectId.GetHashCode() ^ Kind.GetHashCode();
         }
-
-        public override string ToString()
-        {
-            return $"{Kind}/{ObjectId}";
-        }
     }
 
     /// <summary>

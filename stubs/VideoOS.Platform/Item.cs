@@ -63,12 +63,11 @@ namespace VideoOS.Platform
     }
 
     /// <summary>
-    /// A view: its layout (rectangles on a 1000 x 1000 grid) and the view item plug-in placed in each cell.
+    /// A view: its layout (rectangles on a 1000 x 1000 grid) and the view item plug-in placed in each cell. The
+    /// stand-in shows no views, so it keeps only the layout.
     /// </summary>
     public class ViewAndLayoutItem : ConfigItem
     {
-        private readonly SortedDictionary<int, ViewItemPlugin> viewItemPlugins = new SortedDictionary<int, ViewItemPlugin>();
-
         public ViewAndLayoutItem(FQID fqid, string name)
             : base(fqid, name)
         {
@@ -76,14 +75,8 @@ namespace VideoOS.Platform
 
         public Rectangle[] Layout { get; set; } = new Rectangle[0];
 
-        /// <summary>
-        /// The plug-in in each cell, by cell index.
-        /// </summary>
-        internal IReadOnlyDictionary<int, ViewItemPlugin> ViewItemPlugins => viewItemPlugins;
-
         public void InsertViewItemPlugin(int index, ViewItemPlugin plugin, Dictionary<string, string> properties)
         {
-            viewItemPlugins[index] = plugin;
         }
 
         /// <summary>

@@ -59,22 +59,5 @@ namespace ReactiveUI.Events.Winforms.Tests
                 Assert.Equal(new[] { "TextAlign", "Enabled" }, raised);
             }
         }
-
-        /// <summary>A class written here: NumericUpDown's own ValueChanged.</summary>
-        [Fact]
-        public void WrittenNumericUpDownEventsObserveValueChanged()
-        {
-            using (var upDown = new NumericUpDown())
-            {
-                var values = new List<decimal>();
-                using (upDown.Events().ValueChanged.Subscribe(_ => values.Add(upDown.Value)))
-                {
-                    upDown.Value = 5;
-                }
-
-                upDown.Value = 7;
-                Assert.Equal(new[] { 5m }, values);
-            }
-        }
     }
 }

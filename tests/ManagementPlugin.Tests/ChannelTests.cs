@@ -20,7 +20,6 @@ using RENMETIX.RestAPI.Errors;
 using RENMETIX.RestAPI.Interfaces;
 using RENMETIX.RestAPI.Login;
 using RENMETIX.RestAPI.Nodes;
-using RENMETIX.RestAPI.ObjectFactory;
 using ReactiveUI;
 using Splat;
 using VideoOS.Platform;
@@ -48,7 +47,8 @@ namespace ManagementPlugin.Tests
             main.C3Host = fixture.Host;
             main.C3Port = fixture.Port.ToString();
             main.C3APIToken = proxy.Login.LoginAsync(new LoginData { Username = "admin", Password = "admin" }).Result.APIToken;
-            main.NodeId = (proxy.Nodes.ListAsync().Result.FirstOrDefault()
+            // The platform stand-in's network has this node, so it reports it online.
+            main.NodeId = (proxy.Nodes.ListAsync().Result.FirstOrDefault(n => n.Hostname == "localhost" && n.Port == 44445)
                            ?? proxy.Nodes.CreateAsync(new Node { Name = "Local node", Hostname = "localhost", Port = 44445 }).Result).Id;
             main.DeviceId = (proxy.Interfaces.ListAsync().Result.FirstOrDefault()
                              ?? proxy.Interfaces.CreateAsync(new Interface { Name = "VMS", Hostname = "localhost", Port = 80, Username = "admin", InterfaceType = InterfaceKind.Milestone }).Result).Id;
@@ -74,7 +74,8 @@ namespace ManagementPlugin.Tests
                 Assert.Contains(olv.Groups.Cast<ListViewGroup>(), g => g.Header.StartsWith("Count - "));
                 Assert.DoesNotContain(olv.Items.Cast<ListViewItem>(), i => i.Text == "Other product");
                 var row = Row(olv, fence.Id);
-                Assert.Contains(row.SubItems.Cast<ListViewItem.ListViewSubItem>(), s => s.Text == "Local node");
+                var node = (await proxy.Nodes.GetAsync(main.NodeId)).Name;
+                Assert.Contains(row.SubItems.Cast<ListViewItem.ListViewSubItem>(), s => s.Text == node);
                 // The first status arrives after the rows are built and repaints them.
                 await WaitFor(() => row.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == Strings.LabelOnline));
             }

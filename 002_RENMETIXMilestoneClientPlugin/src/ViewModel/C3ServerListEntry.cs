@@ -8,7 +8,7 @@ namespace RENMETIX.Milestone.ClientPlugin.ViewModel
         public string Name { get; set; }
 
         /// <summary>
-        /// The server's address with its scheme, e.g. "http://10.0.0.5", without the port.
+        /// The server's address with its scheme, e.g. "http://server01", without the port.
         /// </summary>
         public string Host { get; set; }
 

@@ -8,6 +8,7 @@ namespace RENMETIX.Milestone.ClientPlugin.ViewModel
 
     using RENMETIX.Milestone.ClientPlugin.ViewModel.Enums;
     using RENMETIX.Milestone.Common;
+    using RENMETIX.Milestone.Common.Models;
 
     using VideoOS.Platform;
 
@@ -31,9 +32,9 @@ namespace RENMETIX.Milestone.ClientPlugin.ViewModel
                 .Select(item => new C3ServerListEntry
                 {
                     Name = item.Name,
-                    Host = item.Properties["c3Host"],
-                    Port = item.Properties["c3Port"],
-                    APIToken = item.Properties["c3APIToken"]
+                    Host = item.Properties[C3ServerConfiguration.C3HostKey],
+                    Port = item.Properties[C3ServerConfiguration.C3PortKey],
+                    APIToken = item.Properties[C3ServerConfiguration.C3APITokenKey]
                 })
                 .ToList();
 

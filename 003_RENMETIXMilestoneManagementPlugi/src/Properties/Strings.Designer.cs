@@ -101,7 +101,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Upgrade to Core.
+        ///   Looks up a localized string similar to Upgrade from Core.
         /// </summary>
         public static string ContextMenuUpgrade {
             get {
@@ -110,7 +110,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Downgrade from Core.
+        ///   Looks up a localized string similar to Downgrade to Core.
         /// </summary>
         public static string ContextMenuDowngrade {
             get {

@@ -63,34 +63,19 @@ namespace VideoOS.Platform.Admin
     }
 
     /// <summary>
-    /// An item kind in the administration client's tree, with the manager that edits its items.
+    /// An item kind in the administration client's tree, with the manager that edits its items. The host reads
+    /// only its name and manager.
     /// </summary>
     public class ItemNode
     {
         public ItemNode(Guid kind, Guid parentKind, string name, Image image, string namePlural, Image imagePlural,
                         Category category, bool includeInExport, ItemsAllowed itemsAllowed, ItemManager itemManager)
         {
-            Kind = kind;
-            ParentKind = parentKind;
             Name = name;
-            Image = image;
-            NamePlural = namePlural;
-            ImagePlural = imagePlural;
-            Category = category;
-            IncludeInExport = includeInExport;
-            ItemsAllowed = itemsAllowed;
             ItemManager = itemManager;
         }
 
-        public Guid Kind { get; }
-        public Guid ParentKind { get; }
         public string Name { get; }
-        public Image Image { get; }
-        public string NamePlural { get; }
-        public Image ImagePlural { get; }
-        public Category Category { get; }
-        public bool IncludeInExport { get; }
-        public ItemsAllowed ItemsAllowed { get; }
         public ItemManager ItemManager { get; }
     }
 

@@ -12,9 +12,9 @@ namespace VideoOS.Platform.Util
     /// </summary>
     public static class StandInFolder
     {
-        public const string EnvironmentVariable = "VMS_STANDIN_DIR";
+        internal const string EnvironmentVariable = "VMS_STANDIN_DIR";
 
-        public static string Location
+        internal static string Location
         {
             get
             {

@@ -34,13 +34,12 @@ namespace VideoOS.Platform.Client
     }
 
     /// <summary>
-    /// Shows one camera, live or driven by a playback controller. The stand-in shows no video; its text names the
-    /// connected camera. Overlays are kept per layer.
+    /// Shows one camera, live or driven by a playback controller. The stand-in shows no video (so it draws no
+    /// overlays); its text names the connected camera.
     /// </summary>
     public class ImageViewerWpfControl : System.Windows.Controls.UserControl, IDisposable
     {
         private readonly System.Windows.Controls.TextBlock text = new System.Windows.Controls.TextBlock();
-        private readonly Dictionary<int, System.Drawing.Bitmap> overlays = new Dictionary<int, System.Drawing.Bitmap>();
 
         public ImageViewerWpfControl()
         {
@@ -55,13 +54,6 @@ namespace VideoOS.Platform.Client
         public bool Selected { get; set; }
 
         /// <summary>
-        /// The camera shown since Connect, or null.
-        /// </summary>
-        internal FQID ConnectedCamera { get; private set; }
-
-        internal IReadOnlyDictionary<int, System.Drawing.Bitmap> Overlays => overlays;
-
-        /// <summary>
         /// Call after setting the properties and before Connect.
         /// </summary>
         public void Initialize()
@@ -71,35 +63,27 @@ namespace VideoOS.Platform.Client
 
         public void Connect()
         {
-            ConnectedCamera = CameraFQID;
             text.Text = "Camera " + CameraFQID?.ObjectId;
         }
 
         public void Disconnect()
         {
-            ConnectedCamera = null;
             text.Text = string.Empty;
         }
 
         public void ClearOverlay(int layer)
         {
-            overlays.Remove(layer);
         }
 
-        /// <summary>
-        /// Draws the image over the video on that layer.
-        /// </summary>
         public void SetOverlay(System.Drawing.Bitmap image, int layer, bool scaleToFit, bool keepAspectRatio, bool transparent, double opacity,
                                System.Windows.VerticalAlignment verticalAlignment, System.Windows.HorizontalAlignment horizontalAlignment,
                                double offsetX, double offsetY)
         {
-            overlays[layer] = image;
         }
 
         public void Close()
         {
             Disconnect();
-            overlays.Clear();
         }
 
         public void Dispose()
@@ -109,22 +93,16 @@ namespace VideoOS.Platform.Client
     }
 
     /// <summary>
-    /// The time line that drives a playback controller and the cameras bound to it.
+    /// The time line that drives a playback controller and the cameras bound to it. The stand-in plays nothing.
     /// </summary>
     public class PlaybackWpfUserControl : System.Windows.Controls.UserControl
     {
-        internal FQID PlaybackControllerFQID { get; private set; }
-
-        internal List<FQID> Cameras { get; private set; } = new List<FQID>();
-
         public void Init(FQID playbackControllerFQID)
         {
-            PlaybackControllerFQID = playbackControllerFQID;
         }
 
         public void SetCameras(List<FQID> cameras)
         {
-            Cameras = cameras;
         }
     }
 }

@@ -676,7 +676,7 @@ namespace RENMETIX.Milestone.Client.AlarmView.AlarmViewItem
                     // New alarms are appended after every loaded one, so they always sit above the
                     // current index.
                     alarms.Add(newAlarm.Alarm);
-                    // A view that opened with no alarm never enabled Next; the new alarm is reached through it.
+                    // Next reaches the new alarm, also in a view that opened with none.
                     NextEnabled = true;
                    
                 }
