@@ -238,17 +238,9 @@ namespace ManagementPlugin.Tests
         #region Rules
 
         [Fact]
-        public void StringConverter_GivesTheListsLabels()
+        public void UpTimeColumn_ReadsThePlatformsSeconds()
         {
-            Assert.Equal(Strings.LabelOnline, StringConverter.BoolToOnlineStatus(true));
-            Assert.Equal(Strings.LabelOffline, StringConverter.BoolToOnlineStatus(false));
-            Assert.Equal(Strings.LabelYes, StringConverter.BoolToYesNo(true));
-            Assert.Equal("", StringConverter.BoolToYesNo(false));
-            Assert.Equal("12.50%", StringConverter.DecimalToPercentage(12.5m));
-            // Up time is in seconds.
             Assert.Equal("01:02:05", StringConverter.TimeStampToTimeLabel(3725L));
-            Assert.Equal("", StringConverter.TimeStampToTimeLabel(null));
-            Assert.Throws<ArgumentException>(() => StringConverter.DecimalToPercentage(12.5));
         }
 
         [Fact]

@@ -30,10 +30,9 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels.Configuration
         private readonly C3ServerConfiguration workingCopy;
 
         /// <summary>
-        /// The combined configuration; the validator reads it through the change observer.
+        /// The combined configuration that is validated, set up on the platform and saved.
         /// </summary>
         private readonly C3ServerConfiguration config = new C3ServerConfiguration();
-        private readonly ChangeObserver changeObserver;
         private readonly ServerConfigValidator validator;
 
         public ConfigurationViewModel(GeneralConfigurationViewModel general, C3ConfigurationViewModel c3, MilestoneConfigurationViewModel milestone, bool isUpdate)
@@ -48,8 +47,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels.Configuration
             milestone.CreateProxy = c3.CreateProxy;
 
             // Every rule applies when the whole configuration is saved, touched or not.
-            changeObserver = new ChangeObserver(config);
-            validator = new ServerConfigValidator(changeObserver)
+            validator = new ServerConfigValidator(new ChangeObserver(config))
             {
                 IgnoreEmptyC3ServerConfigFlag = false,
                 IgnoreEmptyMilestoneConfigFlag = false
@@ -130,8 +128,8 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels.Configuration
         }
 
         /// <summary>
-        /// Copies the three parts into the combined configuration. An update keeps the item's id
-        /// and the platform ids it already has.
+        /// Copies the three parts into the combined configuration. An update keeps the item's id,
+        /// interface id and authentication kind.
         /// </summary>
         private void Merge()
         {
@@ -203,25 +201,14 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels.Configuration
         /// </summary>
         private void Save()
         {
-            if (!isUpdate)
+            var item = C3ServerConfiguration.ToMilestoneItem(config);
+            if (isUpdate)
             {
-                ToSave = C3ServerConfiguration.ToMilestoneItem(config);
+                workingCopy.SetPropertiesFromMilestoneItem(item);
                 return;
             }
 
-            workingCopy.Name = config.Name;
-            workingCopy.C3Host = config.C3Host;
-            workingCopy.C3Port = config.C3Port;
-            workingCopy.C3Username = config.C3Username;
-            workingCopy.C3Password = config.C3Password;
-            workingCopy.C3APIToken = config.C3APIToken;
-            workingCopy.NodeId = config.NodeId;
-            workingCopy.DeviceId = config.DeviceId;
-            workingCopy.MilestoneHost = config.MilestoneHost;
-            workingCopy.MilestonePort = config.MilestonePort;
-            workingCopy.MilestoneUsername = config.MilestoneUsername;
-            workingCopy.MilestonePassword = config.MilestonePassword;
-            workingCopy.AnalyticsEventPort = config.AnalyticsEventPort;
+            ToSave = item;
         }
 
         #endregion

@@ -42,7 +42,6 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels.Configuration
         public MilestoneConfigurationViewModel(bool isUpdate)
         {
             validator = new MilestoneConfigValidator(this);
-            CreateProxy = () => Locator.Current.GetService<C3Proxy>();
 
             if (isUpdate)
             {
@@ -140,8 +139,8 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels.Configuration
         }
 
         /// <summary>
-        /// Gives the REST client the interface is tested and saved with. By default the selected
-        /// server's; the configuration view model hands in the one of the entered platform.
+        /// Gives the REST client the interface is tested and saved with; the configuration view
+        /// model hands in the one of the entered platform.
         /// </summary>
         public Func<C3Proxy> CreateProxy { get; set; }
 
