@@ -134,6 +134,25 @@ namespace RENMETIX.RestAPI.Tests
 
             var unreachable = await Assert.ThrowsAsync<C3Exception>(() => platform.NewProxy(PlatformServer.FreePort()).Login.IsLoggedInAsync());
             Assert.IsType<WebException>(unreachable.InnerException);
+
+            // A gateway's HTML error page is no error envelope: the status and the page are kept.
+            var gatewayPort = PlatformServer.FreePort();
+            using (var gateway = new HttpListener())
+            {
+                gateway.Prefixes.Add($"http://127.0.0.1:{gatewayPort}/");
+                gateway.Start();
+                var answered = gateway.GetContextAsync().ContinueWith(t =>
+                {
+                    t.Result.Response.StatusCode = 502;
+                    var body = System.Text.Encoding.UTF8.GetBytes("<html>Bad gateway</html>");
+                    t.Result.Response.OutputStream.Write(body, 0, body.Length);
+                    t.Result.Response.Close();
+                });
+                var gatewayError = await Assert.ThrowsAsync<C3Exception>(() => platform.NewProxy(gatewayPort).Login.IsLoggedInAsync());
+                await answered;
+                Assert.Equal(HttpStatusCode.BadGateway, gatewayError.HttpStatusCode);
+                Assert.Equal("<html>Bad gateway</html>", gatewayError.Content);
+            }
         }
 
         [Fact]

@@ -35,9 +35,16 @@ namespace RENMETIX.RestAPI.Errors
             if (!string.IsNullOrEmpty(response.Content))
             {
                 messageBuilder.AppendLine("- Server responded with unsuccessful status code: " + response.StatusDescription);
-                // The body is parsed as an error envelope; a null result or null list adds no
-                // reasons.
-                ErrorWrapper wrapper = JsonConvert.DeserializeObject<ErrorWrapper>(response.Content);                
+                // The body is parsed as an error envelope; a body that is not one (such as a
+                // gateway's HTML page), a null result or a null list adds no reasons.
+                ErrorWrapper wrapper = null;
+                try
+                {
+                    wrapper = JsonConvert.DeserializeObject<ErrorWrapper>(response.Content);
+                }
+                catch (JsonException)
+                {
+                }
                 wrapper?.Errors?.ForEach(error => {
                     messageBuilder.AppendLine("\t- Reason: " + error.Message);                    
                 });

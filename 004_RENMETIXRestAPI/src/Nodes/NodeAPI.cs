@@ -39,8 +39,12 @@ namespace RENMETIX.RestAPI.Nodes
             // Only reads search results; it does not register any node.
             IRestRequest request = CreateRequest("nodes/detect");
             // The token is never cancelled, so the call waits until RestSharp finishes or times
-            // out, and failures are not turned into exceptions here.
+            // out; a failure is thrown as a C3Exception, as in the other calls.
             IRestResponse<NodeDetectionResult> response = await restClient.ExecuteTaskAsync<NodeDetectionResult>(request, new CancellationTokenSource().Token).ConfigureAwait(false);
+            if (!response.IsSuccessful)
+            {
+                throw Errors.C3Exception.CreateException(request.Resource, response);
+            }
             return response.Data;
         }
 
