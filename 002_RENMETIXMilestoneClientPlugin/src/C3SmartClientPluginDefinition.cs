@@ -67,13 +67,14 @@ namespace RENMETIX.Milestone.ClientPlugin
             var cachePath = userPath + "/MilestoneC3/cache";
             System.IO.Directory.CreateDirectory(cachePath);
 
+            // Server certificates are checked, and the remote debugger is open in debug builds only.
             var settings = new CefSettings
             {
+#if DEBUG
                 RemoteDebuggingPort = 7778,
-                IgnoreCertificateErrors = true,
+#endif
                 CachePath = cachePath
             };
-            settings.CefCommandLineArgs.Add("ignore-certificate-errors", string.Empty);
 
             if (!Cef.IsInitialized) Cef.Initialize(settings);
         }

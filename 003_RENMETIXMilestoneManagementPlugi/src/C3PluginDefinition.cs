@@ -93,9 +93,12 @@ namespace RENMETIX.Milestone.ManagementPlugin
 			var cachePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "/MilestoneC3/cache";
 			Directory.CreateDirectory(cachePath);
 
+			// The remote debugger is open in debug builds only.
 			var settings = new CefSettings
 			               {
+#if DEBUG
 				               RemoteDebuggingPort = 7777,
+#endif
 				               CachePath = cachePath
 			               };
 

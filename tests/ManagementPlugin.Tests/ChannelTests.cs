@@ -118,6 +118,19 @@ namespace ManagementPlugin.Tests
         });
 
         [Fact]
+        public Task VmsItems_OfAChannelWithTwoAlertsHoldEachAlarmDefinitionOnce() => fixture.OnUi(async () =>
+        {
+            var channel = await NewChannel(C3ProductKind.ObjectVis, "Dock gate");
+            channel.Alerts.Add(channel.Alerts.Single());
+            CreateVmsItems(channel);
+
+            var rules = new[] { "Dock gate - Rule 1", "Dock gate - Rule 2" };
+            await WaitFor(() => rules.All(rule => Vms().AlarmDefinitionFolder.AlarmDefinitions.Any(d => d.Name == rule)));
+            await Task.Delay(1000);
+            Assert.Equal(2, Vms().AlarmDefinitionFolder.AlarmDefinitions.Count(d => rules.Contains(d.Name)));
+        });
+
+        [Fact]
         public Task EditChannel_ReloadsItAndRestoresMissingVmsItems() => fixture.OnUi(async () =>
         {
             var channel = await NewChannel(C3ProductKind.ArealVis, "Parking");

@@ -1,11 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using RENMETIX.Milestone.Common;
 using RENMETIX.Milestone.Common.Models;
+using RENMETIX.Milestone.ManagementPlugin.Models.Validation;
 using RENMETIX.Milestone.ManagementPlugin.Properties;
+using RENMETIX.Milestone.ManagementPlugin.ReactiveUI;
 using RENMETIX.Milestone.ManagementPlugin.ViewModels.Configuration;
+using RENMETIX.Milestone.ManagementPlugin.Views.Configuration;
 using RENMETIX.RestAPI;
 using RENMETIX.RestAPI.Interfaces;
 using VideoOS.Platform;
@@ -53,6 +58,44 @@ namespace ManagementPlugin.Tests
             general.Name = " ";
             Assert.Equal(Strings.ServerValidationNameError, general.NameErrorMessage);
         }
+
+        [Fact]
+        public async Task Validator_LeavesUntouchedCredentialsUncheckedUntilEdited()
+        {
+            var config = new C3ServerConfiguration { Name = "Server", C3Host = "http://platform", C3Port = "44444", MilestonePort = "80", AnalyticsEventPort = "9090" };
+            var validator = new ServerConfigValidator(new ChangeObserver(config));
+
+            Assert.Empty(await validator.ValidateAsync(config));
+
+            config.C3Username = " ";
+            Assert.Equal(new[] { ServerConfigValidator.C3CredentialsError }, (await validator.ValidateAsync(config)).Keys);
+        }
+
+        [Fact]
+        public Task MilestoneTestSpinner_StaysHiddenWhenTheViewIsShownAgain() => fixture.OnUi(() =>
+        {
+            // Closing a dialog destroys its handles (deactivation); showing it again activates the view again.
+            using (var form = new Form())
+            {
+                var view = new MilestoneConfigurationView(false);
+                form.Controls.Add(view);
+                var spinner = PluginFixture.Find<PictureBox>(view).Single(p => p.Name == "pbMilestoneLoading");
+                var shown = new List<bool>();
+                form.VisibleChanged += (s, e) =>
+                {
+                    if (form.Visible)
+                    {
+                        form.BeginInvoke((Action)(() => { shown.Add(spinner.Visible); form.Close(); }));
+                    }
+                };
+
+                form.ShowDialog();
+                form.ShowDialog();
+
+                Assert.Equal(new[] { false, false }, shown);
+            }
+            return Task.CompletedTask;
+        });
 
         [Theory]
         [InlineData(ErrorRecoveryOption.RETRY)]

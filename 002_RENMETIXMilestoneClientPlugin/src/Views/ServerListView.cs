@@ -70,7 +70,7 @@ namespace RENMETIX.Milestone.ClientPlugin.Views
 
                 // The same converter maps both ways between list items and server entries. The
                 // view model updates only when SelectedIndexChanged fires.
-                this.Bind(ViewModel, vm => vm.SelectedServer, v => v.serverOlv.SelectedItem, serverOlv.OLVEvents().SelectedIndexChanged, null, olvConverter, olvConverter);
+                d(this.Bind(ViewModel, vm => vm.SelectedServer, v => v.serverOlv.SelectedItem, serverOlv.OLVEvents().SelectedIndexChanged, null, olvConverter, olvConverter));
                 d(this.Bind(ViewModel, vm => vm.SelectedView, v => v.cbView.SelectedItem, cbView.Events().SelectedIndexChanged));
 
                 d(cbView.Events().SelectedIndexChanged.Subscribe(x => 

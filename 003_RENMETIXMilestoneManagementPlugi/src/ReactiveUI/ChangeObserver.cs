@@ -12,7 +12,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.ReactiveUI
 {
     /// <summary>
     /// Tracks which fields of one server configuration the user has touched. Each flag becomes true
-    /// on the first emitted value and never goes back to false while this instance lives.
+    /// on the field's first change and never goes back to false while this instance lives.
     /// </summary>
     public class ChangeObserver : ReactiveObject, IDisposable
     {
@@ -60,69 +60,69 @@ namespace RENMETIX.Milestone.ManagementPlugin.ReactiveUI
 
         private void InitSubscriptions()
         {
-            // Every value is mapped to true, so any emission counts as a change, including a
-            // repeat of the old value.
-            serverConfig.WhenValueChanged(x => x.Name)
+            // The initial values are not emitted; every later value is mapped to true, so any
+            // emission counts as a change, including a repeat of the old value.
+            serverConfig.WhenValueChanged(x => x.Name, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsNameChanged)
                 .DisposeWith(d);
 
-            serverConfig.WhenValueChanged(x => x.C3Port)
+            serverConfig.WhenValueChanged(x => x.C3Port, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsC3PortChanged)
                 .DisposeWith(d);
 
-            serverConfig.WhenValueChanged(x => x.C3Host)
+            serverConfig.WhenValueChanged(x => x.C3Host, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsC3HostChanged)
                 .DisposeWith(d);
 
-            serverConfig.WhenValueChanged(x => x.C3Username)
+            serverConfig.WhenValueChanged(x => x.C3Username, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsC3UsernameChanged)
                 .DisposeWith(d);
 
-            serverConfig.WhenValueChanged(x => x.C3Password)
+            serverConfig.WhenValueChanged(x => x.C3Password, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsC3PasswordChanged)
                 .DisposeWith(d);
 
-            serverConfig.WhenValueChanged(x => x.C3APIToken)
+            serverConfig.WhenValueChanged(x => x.C3APIToken, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsC3APITokenChanged)
                 .DisposeWith(d);
 
-            serverConfig.WhenValueChanged(x => x.MilestoneUsername)
+            serverConfig.WhenValueChanged(x => x.MilestoneUsername, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsMilestoneUsernameChanged)
                 .DisposeWith(d);
 
-            serverConfig.WhenValueChanged(x => x.MilestonePassword)
+            serverConfig.WhenValueChanged(x => x.MilestonePassword, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsMilestonePasswordChanged)
                 .DisposeWith(d);
 
-            serverConfig.WhenValueChanged(x => x.MilestonePort)
+            serverConfig.WhenValueChanged(x => x.MilestonePort, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsMilestonePortChanged)
                 .DisposeWith(d);
 
-            serverConfig.WhenValueChanged(x => x.AnalyticsEventPort)
+            serverConfig.WhenValueChanged(x => x.AnalyticsEventPort, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsAnalyticsEventPortChanged)
                 .DisposeWith(d);
 
-            serverConfig.WhenValueChanged(x => x.MilestoneHost)
+            serverConfig.WhenValueChanged(x => x.MilestoneHost, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsMilestoneHostChanged)
                 .DisposeWith(d);
 
-            serverConfig.WhenValueChanged(x => x.AuthenticationKind)
+            serverConfig.WhenValueChanged(x => x.AuthenticationKind, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsAuthenticationKindChanged)
                 .DisposeWith(d);
 
-            serverConfig.WhenValueChanged(x => x.NodeId)
+            serverConfig.WhenValueChanged(x => x.NodeId, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsNodeIdChanged)
                 .DisposeWith(d);

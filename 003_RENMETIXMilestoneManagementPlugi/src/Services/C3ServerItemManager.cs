@@ -205,12 +205,12 @@ namespace RENMETIX.Milestone.ManagementPlugin.Services
         {
             var result = new Models.TestResult();
 
-            // A missing node sets the result, but the lookup below still runs with id 0, and its
-            // outcome can overwrite this result.
+            // A missing node is reported as such, without a lookup of id 0.
             if (config.NodeId == 0)
             {
                 result.Result = Common.Models.Result.NodeNotSelected;
                 result.Message = "No Node is configured for this server.";
+                return result;
             }
 
             try
@@ -253,11 +253,12 @@ namespace RENMETIX.Milestone.ManagementPlugin.Services
 
             RENMETIX.RestAPI.Interfaces.Interface @interface = null;
 
-            // As in TestNode, the lookup below still runs with id 0 after this result is set.
+            // As in TestNode, a missing interface is reported without a lookup of id 0.
             if (config.DeviceId == 0)
             {
                 result.Result = Common.Models.Result.InterfaceNotSelected;
                 result.Message = "No Milestone Interface is configured for this server.";
+                return result;
             }
 
             try

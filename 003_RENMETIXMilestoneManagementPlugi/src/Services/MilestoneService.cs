@@ -81,16 +81,15 @@ namespace RENMETIX.Milestone.ManagementPlugin.Services
             // Analytics events are created first, because an alarm definition can only reference
             // an analytics event that already exists.
             GetRuleNames(channel).ForEach(CreateAnalyticsEvent);
-            // When the channel has no alerts, GetRelevantAlerts returns null and no alarm
-            // definitions are created. Each relevant alert repeats the same loop over all rule
-            // names, so two alerts ask twice for the same definitions.
-            GetRelevantAlerts(channel)?.ForEach(alert =>
+            // When the channel has no relevant alerts, no alarm definitions are created; with one
+            // or more, each rule name gets its definition once.
+            if (GetRelevantAlerts(channel)?.Count > 0)
             {
                 // The async lambda is fire-and-forget: this method returns before the ten-second
                 // delay inside CreateAlarmDefinition has passed, and any failure there is not seen
                 // by the caller.
                 GetRuleNames(channel).ForEach(async rule => {await CreateAlarmDefinition(channel.Stream.ProfileId.ToString(), rule); });
-            });
+            }
         }
 
         /// <summary>

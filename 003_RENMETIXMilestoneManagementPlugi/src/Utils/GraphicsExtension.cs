@@ -111,6 +111,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.Utils
 			graphics.SmoothingMode = SmoothingMode.AntiAlias;
 			graphics.DrawPath(pen, path);
 			graphics.SmoothingMode = state;
+			path.Dispose();
 		}
 
 		public static void DrawRoundedRectangle(this Graphics graphics, Pen pen, int x, int y, int width, int height, int radius)
@@ -128,6 +129,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.Utils
 			graphics.SmoothingMode = SmoothingMode.AntiAlias;
 			graphics.FillPath(brush, path);
 			graphics.SmoothingMode = state;
+			path.Dispose();
 		}
 
 		public static void FillRoundedRectangle(this Graphics graphics, Brush brush, int x, int y, int width, int height, int radius)

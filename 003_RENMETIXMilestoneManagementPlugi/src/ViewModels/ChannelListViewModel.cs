@@ -294,7 +294,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 				updateTask?.Dispose();
 				channelCache.Clear();
 				ListViewEnabled = false;
-			});
+			}).DisposeWith(d);
 
 			// Channels must be set up here, before any command runs, because the status update and
 			// edit steps look entries up in it.

@@ -249,14 +249,14 @@ namespace RENMETIX.Milestone.ManagementPlugin.Views
 
                 // The same converter maps in both directions between the list item and the view
                 // model's SelectedChannel.
-                this.Bind(
+                d(this.Bind(
                     ViewModel,
                     vm => vm.SelectedChannel,
                     v => v.channelOlv.SelectedItem,
                     channelOlv.OLVEvents().SelectionChanged,
                     null,
                     converter,
-                    converter);
+                    converter));
 
                 d(this.Bind(ViewModel, vm => vm.FilterText, v => v.tbFilter.Text));
                 d(this.Bind(ViewModel, vm => vm.ListViewEnabled, v => v.mainPanel.Enabled));

@@ -55,19 +55,19 @@ namespace RENMETIX.Milestone.ManagementPlugin.Views
             {
                 // Both bindings invert the flag. Visible gives Panel2Collapsed false and a movable
                 // splitter; hidden collapses the stream panel and fixes the splitter.
-                this.OneWayBind(this.ViewModel, vm => vm.IsVideoStreamVisible, v => v.innerSplitContainer.Panel2Collapsed, null, new InverseBoolConverter());
+                d(this.OneWayBind(this.ViewModel, vm => vm.IsVideoStreamVisible, v => v.innerSplitContainer.Panel2Collapsed, null, new InverseBoolConverter()));
 
-                this.OneWayBind(this.ViewModel, vm => vm.IsVideoStreamVisible, v => v.innerSplitContainer.IsSplitterFixed, null, new InverseBoolConverter());
+                d(this.OneWayBind(this.ViewModel, vm => vm.IsVideoStreamVisible, v => v.innerSplitContainer.IsSplitterFixed, null, new InverseBoolConverter()));
 
-                this.BindCommand(this.ViewModel, vm => vm.ShowHideStream, v => v.btnShowHideStream);
+                d(this.BindCommand(this.ViewModel, vm => vm.ShowHideStream, v => v.btnShowHideStream));
 
                 // WhenAnyValue emits the current value on subscribe, so the label is right from
                 // the first activation.
-                this.ViewModel.WhenAnyValue(x => x.IsVideoStreamVisible)
+                d(this.ViewModel.WhenAnyValue(x => x.IsVideoStreamVisible)
                     .Subscribe(show =>
                     {
                         btnShowHideStream.Text = show ? Strings.HideStreamButtonLabel : Strings.ShowStreamButtonLabel;
-                    });
+                    }));
             });
         }
 

@@ -66,11 +66,12 @@ namespace RENMETIX.Milestone.ManagementPlugin.Views
                 d(this.ViewModel.WhenAnyValue(x => x.SelectedChannelCameraGuid)
                     .InvokeCommand(this.OpenCameraStream));
 
-                this.OpenCameraStream
+                d(this.OpenCameraStream
                     .ThrownExceptions
                     .Subscribe(x =>
                     {
-                    });
+                        MessageBox.Show(x.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }));
             });
         }
     }

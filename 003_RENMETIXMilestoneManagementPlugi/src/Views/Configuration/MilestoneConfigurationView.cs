@@ -80,10 +80,9 @@ namespace RENMETIX.Milestone.ManagementPlugin.Views.Configuration
                     this.errorToolTipMilestone.SetToolTip(this.lbTestResultMilestoneTooltip, exception.Message);
                 }));
                 
-                // Flips visibility on each emission instead of using x. This stays in step only
-                // because the spinner starts visible and IsExecuting first emits its current false
-                // on subscribe, then alternates true/false.
-                d(ViewModel.Test.IsExecuting.Subscribe(x => { this.pbMilestoneLoading.Visible = !this.pbMilestoneLoading.Visible; }));
+                // IsExecuting emits its current value on subscribe, so the spinner shows only while
+                // a test runs, also after the view is activated again.
+                d(ViewModel.Test.IsExecuting.Subscribe(x => { this.pbMilestoneLoading.Visible = x; }));
             });
         }
 

@@ -98,10 +98,9 @@ namespace RENMETIX.Milestone.Client.AlarmView.AlarmViewItem
                 var presenter = relatedCameraControl.ItemContainerGenerator.ContainerFromIndex(i);
                 if (presenter == null)
                 {
-                    // An item container not yet generated ends the loop early: later related
-                    // cameras are never connected and SetCameras below is skipped, so playback
-                    // stays unbound until the handler runs again.
-                    return;
+                    // An item container not yet generated is skipped: the remaining related
+                    // cameras are still connected and SetCameras below still runs.
+                    continue;
                 }
                 var imageControl = WPFUtils.FindVisualChild<ImageViewerWpfControl>(presenter);
                 // Controls are recorded even when null and are never removed except by

@@ -525,7 +525,8 @@ namespace RENMETIX.Milestone.Client.AlarmView.AlarmViewItem
                 Title = "Person Detected";
 
                 // Images and name load in the background. Camera setup and playback below proceed
-                // without waiting for them.
+                // without waiting for them; a lookup that finishes after the user has moved on to
+                // another alarm leaves the shown name and images alone.
                 Task.Run(async () =>
                 {
                     Task<byte[]> personImageRaw;
@@ -539,7 +540,7 @@ namespace RENMETIX.Milestone.Client.AlarmView.AlarmViewItem
                         // CustomTag carries the recognition server's event id and must be a Guid
                         // string. new Guid throws FormatException otherwise.
                         var ev = await c3Proxy.Facevis.Events.GetAsync(new Guid(customTag));
-                        PersonName = ev.PersonLabel;
+                        if (SelectedAlarm == alarm) PersonName = ev.PersonLabel;
                         personImageRaw = c3Proxy.Facevis.Persons.GetPersonImageAsync(ev.PersonId);
                         alarmImageRaw = c3Proxy.Facevis.Faces.GetFaceImageAsync(ev.FaceId);
                         // Both image requests are started before either is awaited, so they
@@ -559,7 +560,7 @@ namespace RENMETIX.Milestone.Client.AlarmView.AlarmViewItem
                             image.CacheOption = BitmapCacheOption.OnLoad;
                             image.EndInit();
                             image.Freeze();
-                            Dispatcher.CurrentDispatcher.Invoke(() => KnownFace = image);
+                            Dispatcher.CurrentDispatcher.Invoke(() => { if (SelectedAlarm == alarm) KnownFace = image; });
                         }
 
                         using (var stream = new MemoryStream(alarmImageRaw.Result))
@@ -570,7 +571,7 @@ namespace RENMETIX.Milestone.Client.AlarmView.AlarmViewItem
                             image.CacheOption = BitmapCacheOption.OnLoad;
                             image.EndInit();
                             image.Freeze();
-                            Dispatcher.CurrentDispatcher.Invoke(() => AlarmImage = image);
+                            Dispatcher.CurrentDispatcher.Invoke(() => { if (SelectedAlarm == alarm) AlarmImage = image; });
                         }
                         
                        
@@ -586,7 +587,7 @@ namespace RENMETIX.Milestone.Client.AlarmView.AlarmViewItem
                         {
                             string customTag = alarm.EventHeader.CustomTag;
                             var ev = await c3Proxy.Facevis.Events.GetAsync(new Guid(customTag));
-                            PersonName = ev.PersonLabel;
+                            if (SelectedAlarm == alarm) PersonName = ev.PersonLabel;
                             alarmImageRaw = c3Proxy.Facevis.Persons.GetPersonImageAsync(ev.PersonId);
                             personImageRaw = c3Proxy.Facevis.Faces.GetFaceImageAsync(ev.FaceId);
                             await alarmImageRaw;
@@ -600,7 +601,7 @@ namespace RENMETIX.Milestone.Client.AlarmView.AlarmViewItem
                                 image.CacheOption = BitmapCacheOption.OnLoad;
                                 image.EndInit();
                                 image.Freeze();
-                                Dispatcher.CurrentDispatcher.Invoke(() => KnownFace = image);
+                                Dispatcher.CurrentDispatcher.Invoke(() => { if (SelectedAlarm == alarm) KnownFace = image; });
                        
                             }
                         
@@ -612,7 +613,7 @@ namespace RENMETIX.Milestone.Client.AlarmView.AlarmViewItem
                                 image.CacheOption = BitmapCacheOption.OnLoad;
                                 image.EndInit();
                                 image.Freeze();
-                                Dispatcher.CurrentDispatcher.Invoke(() => AlarmImage = image);
+                                Dispatcher.CurrentDispatcher.Invoke(() => { if (SelectedAlarm == alarm) AlarmImage = image; });
                             }
                         }
                         catch (C3Exception ex)
@@ -649,8 +650,11 @@ namespace RENMETIX.Milestone.Client.AlarmView.AlarmViewItem
             catch (Exception e)
             {
                 // Any failure while switching alarms is reported in a dialog instead of
-                // propagating to the caller.
+                // propagating to the caller, and Next/Prev are enabled again.
                 EnvironmentManager.Instance.ExceptionDialog("AlarmViewManager", "New Alarm", e);
+                Loading = false;
+                NextEnabled = true;
+                PrevEnabled = true;
             }
             
         }

@@ -108,6 +108,8 @@ namespace RENMETIX.Milestone.Client.AlarmView.SettingsPanel
             SetProperty(enabledMsgsPropKey, this.userControl.EnabledMessages);
 
             SaveProperties(true);
+            // Reloads the saved values into this instance, so readers of the plugin see them now.
+            Init();
             errorMessage = string.Empty;
             return true;
         }

@@ -187,7 +187,7 @@ namespace RENMETIX.Milestone.Client.AlarmView.Worker
                     // so this depends on that field's name.
                     var field = typeof(Item).GetField("_children", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField);
                     var children = field.GetValue(window) as List<Item>;
-                    if (children?[0].Name == "Telbedex Alarm Notification")
+                    if (children?.FirstOrDefault()?.Name == "Telbedex Alarm Notification")
                     {
                         popupOpen = true;
                     }
