@@ -48,7 +48,7 @@ namespace RENMETIX.Milestone.ClientPlugin.Tests
             Directory.Delete(folder, true);
         }
 
-        /// <summary>Job 13: the side panel lists the servers; choosing one (and a view) points the web view at its pages, logged in by the script.</summary>
+        /// <summary>The side panel lists the servers; choosing one (and a view) points the web view at its pages, logged in by the script.</summary>
         [Fact]
         public void ChoosingAServerAndAViewPointsTheWebViewAtThatServersPages()
         {
@@ -95,7 +95,7 @@ namespace RENMETIX.Milestone.ClientPlugin.Tests
             }
         }
 
-        /// <summary>Job 14: Init registers the workspace (holding the web view item), the view item and the side panel and starts the browser; Close stops it.</summary>
+        /// <summary>Init registers the workspace (holding the web view item), the view item and the side panel and starts the browser; Close stops it.</summary>
         [Fact]
         public void InitRegistersThePluginsAndStartsTheBrowserCloseStopsIt()
         {
