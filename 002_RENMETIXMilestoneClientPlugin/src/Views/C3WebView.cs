@@ -29,7 +29,7 @@ namespace RENMETIX.Milestone.ClientPlugin.Views
 
         private Label lbError;
 
-        private Panel panel1;
+        private Panel errorPanel;
 
         /// <summary>
         /// The view model must exist before InitBindings reads it, and the browser before the
@@ -97,7 +97,7 @@ namespace RENMETIX.Milestone.ClientPlugin.Views
             // bindings and browser event subscriptions last only while the view is active.
             this.WhenActivated(d =>
             {
-                d(this.OneWayBind(ViewModel, vm => vm.HasError, v => v.panel1.Visible));
+                d(this.OneWayBind(ViewModel, vm => vm.HasError, v => v.errorPanel.Visible));
                 d(this.OneWayBind(ViewModel, vm => vm.ServerURL, v => v.lbError.Text));
                 // WhenAnyValue emits the current value at once, so the current page is requested
                 // as soon as the view activates, and again on each later change.
@@ -137,8 +137,8 @@ namespace RENMETIX.Milestone.ClientPlugin.Views
         private void InitializeComponent()
         {
             lbError = new Label();
-            panel1 = new Panel();
-            panel1.SuspendLayout();
+            errorPanel = new Panel();
+            errorPanel.SuspendLayout();
             SuspendLayout();
 
             lbError.Dock = DockStyle.Fill;
@@ -151,19 +151,19 @@ namespace RENMETIX.Milestone.ClientPlugin.Views
             lbError.Text = "Connection Error";
             lbError.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
-            panel1.Controls.Add(lbError);
-            panel1.Location = new System.Drawing.Point(115, 109);
-            panel1.Name = "panel1";
-            panel1.Size = new System.Drawing.Size(200, 100);
-            panel1.TabIndex = 2;
-            panel1.Visible = false;
+            errorPanel.Controls.Add(lbError);
+            errorPanel.Location = new System.Drawing.Point(115, 109);
+            errorPanel.Name = "errorPanel";
+            errorPanel.Size = new System.Drawing.Size(200, 100);
+            errorPanel.TabIndex = 2;
+            errorPanel.Visible = false;
 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            Controls.Add(panel1);
+            Controls.Add(errorPanel);
             Name = "C3WebView";
             Size = new System.Drawing.Size(943, 532);
-            panel1.ResumeLayout(false);
+            errorPanel.ResumeLayout(false);
             ResumeLayout(false);
         }
     }
