@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using CefSharp;
 using CefSharp.WinForms;
 using RENMETIX.Milestone.ClientPlugin.Client;
+using RENMETIX.Milestone.Common;
 using VideoOS.Platform;
 using VideoOS.Platform.Client;
 
@@ -20,7 +21,7 @@ namespace RENMETIX.Milestone.ClientPlugin
         internal static readonly Guid C3SidePanelPluginId = new Guid("17ccd00c-c8b9-4584-a381-9fa8a9076464");
         internal static readonly Guid C3WebViewPluginId = new Guid("69e5bc66-b5df-4390-aa13-e979814ec8c9");
 
-        internal static readonly Guid C3ServerKind = new Guid("c28a130d-5df6-41a1-b8d3-c846ca11e798");
+        internal static readonly Guid C3ServerKind = MilestoneGuids.C3ServerKind;
         private readonly List<SidePanelPlugin> sidePanelPlugins = new List<SidePanelPlugin>();
 
         private readonly FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
