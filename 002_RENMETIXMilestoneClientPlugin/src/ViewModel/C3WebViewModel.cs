@@ -41,7 +41,7 @@ namespace RENMETIX.Milestone.ClientPlugin.ViewModel
 
             // Both MessageBus sources replay the latest choice, so a view created after the choice
             // still shows it. Before any choice they give null.
-            var servers = mainConfig != null
+            IObservable<(string Host, string Port, string APIToken)> servers = mainConfig != null
                 ? mainConfig.WhenAnyValue(x => x.C3Host, x => x.C3Port, x => x.C3APIToken)
                 : MessageBus.Current.ListenIncludeLatest<C3ServerListEntry>()
                     .Where(x => x != null)
@@ -54,12 +54,12 @@ namespace RENMETIX.Milestone.ClientPlugin.ViewModel
 
             // A server without a host (the admin client's configuration before it is loaded)
             // shows nothing.
-            servers.Where(x => !string.IsNullOrEmpty(x.Item1))
+            servers.Where(x => !string.IsNullOrEmpty(x.Host))
                 .CombineLatest(pages, (server, page) => (server, page))
                 .Subscribe(x =>
                 {
-                    apiToken = x.server.Item3;
-                    ServerURL = $"{x.server.Item1}:{x.server.Item2}";
+                    apiToken = x.server.APIToken;
+                    ServerURL = $"{x.server.Host}:{x.server.Port}";
                     // A new page starts without the error of the previous one; the same page is
                     // not loaded again and keeps its error.
                     var page = $"{ServerURL}/{x.page}";
