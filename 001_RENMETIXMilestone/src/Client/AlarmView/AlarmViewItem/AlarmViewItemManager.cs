@@ -588,11 +588,11 @@ namespace RENMETIX.Milestone.Client.AlarmView.AlarmViewItem
                             string customTag = alarm.EventHeader.CustomTag;
                             var ev = await c3Proxy.Facevis.Events.GetAsync(new Guid(customTag));
                             if (SelectedAlarm == alarm) PersonName = ev.PersonLabel;
-                            alarmImageRaw = c3Proxy.Facevis.Persons.GetPersonImageAsync(ev.PersonId);
-                            personImageRaw = c3Proxy.Facevis.Faces.GetFaceImageAsync(ev.FaceId);
-                            await alarmImageRaw;
+                            personImageRaw = c3Proxy.Facevis.Persons.GetPersonImageAsync(ev.PersonId);
+                            alarmImageRaw = c3Proxy.Facevis.Faces.GetFaceImageAsync(ev.FaceId);
                             await personImageRaw;
-                            using (var stream = new MemoryStream(alarmImageRaw.Result))
+                            await alarmImageRaw;
+                            using (var stream = new MemoryStream(personImageRaw.Result))
                             {
                             
                                 var image = new BitmapImage();
@@ -605,7 +605,7 @@ namespace RENMETIX.Milestone.Client.AlarmView.AlarmViewItem
                        
                             }
                         
-                            using (var stream = new MemoryStream(personImageRaw.Result))
+                            using (var stream = new MemoryStream(alarmImageRaw.Result))
                             {
                                 var image = new BitmapImage();
                                 image.BeginInit();
