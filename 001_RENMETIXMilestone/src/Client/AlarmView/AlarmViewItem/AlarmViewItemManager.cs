@@ -457,14 +457,14 @@ namespace RENMETIX.Milestone.Client.AlarmView.AlarmViewItem
             categoryCondition.Target = Target.Category;
             categoryCondition.Value = "RENMETIX";
 
-            global::VideoOS.Platform.Proxy.Alarm.Condition condition =
+            global::VideoOS.Platform.Proxy.Alarm.Condition typeCondition =
                 new global::VideoOS.Platform.Proxy.Alarm.Condition();
-            condition.Operator = global::VideoOS.Platform.Proxy.Alarm.Operator.Equals;
-            condition.Target = Target.Type;
-            condition.Value = "FACE_RECOGNIZED";
+            typeCondition.Operator = global::VideoOS.Platform.Proxy.Alarm.Operator.Equals;
+            typeCondition.Target = Target.Type;
+            typeCondition.Value = "FACE_RECOGNIZED";
 
             conditions.Add(categoryCondition);
-            conditions.Add(condition);
+            conditions.Add(typeCondition);
             alarmFilter.Conditions = conditions.ToArray();
             eventFilter.Conditions = conditions.ToArray();
 
