@@ -122,22 +122,22 @@ namespace RENMETIX.Milestone.Client.AlarmView.Worker
         /// </summary>
         private object HandleEventMessage(VideoOS.Platform.Messaging.Message message, FQID dest, FQID source)
         {
-            if (!(message.Data is AnalyticsEvent eventBase))
+            if (!(message.Data is AnalyticsEvent analyticsEvent))
             {
                 return false;
             }
 
-            if (!this.settings!.EnabledMessages.Split(';').Contains(eventBase.EventHeader?.Type))
+            if (!this.settings!.EnabledMessages.Split(';').Contains(analyticsEvent.EventHeader?.Type))
             {
                 return false;
             }
 
             lock (lockObj)
             {
-                string timestamp = eventBase.EventHeader!.Timestamp.Ticks.ToString();
+                string timestamp = analyticsEvent.EventHeader!.Timestamp.Ticks.ToString();
                 if (!alarmToEventMapping.TryGetValue(timestamp, out DynamicAlarmViewPlugin.AlarmEvent existingEntry))
                 {
-                    alarmToEventMapping[timestamp] = new DynamicAlarmViewPlugin.AlarmEvent { AnalyticsEvent = eventBase };
+                    alarmToEventMapping[timestamp] = new DynamicAlarmViewPlugin.AlarmEvent { AnalyticsEvent = analyticsEvent };
                 }
                 else
                 {
@@ -145,7 +145,7 @@ namespace RENMETIX.Milestone.Client.AlarmView.Worker
                     {
                         return false;
                     }
-                    existingEntry.AnalyticsEvent = eventBase;
+                    existingEntry.AnalyticsEvent = analyticsEvent;
                 }
                 CheckForCompletion(timestamp);
             }
