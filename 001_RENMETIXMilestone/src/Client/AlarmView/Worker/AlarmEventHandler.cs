@@ -176,8 +176,7 @@ namespace RENMETIX.Milestone.Client.AlarmView.Worker
 
             if (this.settings!.PopupEnabled)
             {
-                List<Item> windows = new();
-                windows = VideoOS.Platform.Configuration.Instance.GetItemsByKind(VideoOS.Platform.Kind.Window);
+                List<Item> windows = VideoOS.Platform.Configuration.Instance.GetItemsByKind(VideoOS.Platform.Kind.Window);
                 bool popupOpen = false;
                 // A window counts as the popup when its first child carries the popup's view name;
                 // only one popup is opened at a time.
