@@ -26,14 +26,13 @@ namespace RENMETIX.RestAPI.Serialization
             ContentType = "application/json";
             // Unknown JSON members are ignored and null members are left out when writing, so a
             // partly filled object sends only the fields that are set.
-            Newtonsoft.Json.JsonSerializer jsonSerializer = new Newtonsoft.Json.JsonSerializer()
+            serializer = new Newtonsoft.Json.JsonSerializer()
             {
                 MissingMemberHandling   = MissingMemberHandling.Ignore,
                 NullValueHandling       = NullValueHandling.Ignore
             };
             // Enums are written and read by name rather than by number.
-            jsonSerializer.Converters.Add(new StringEnumConverter());
-            serializer = jsonSerializer;
+            serializer.Converters.Add(new StringEnumConverter());
         }
 
         #endregion
