@@ -43,13 +43,13 @@ namespace RENMETIX.RestAPI.Nodes
         /// <summary>
         /// Turns a search hit into a Node with Id 0 so it can be registered as a new node.
         /// </summary>
-        public static Node    ToNode(NodeDetection node)
+        public static Node    ToNode(NodeDetection detection)
         {
             return new Node()
             {
-                Hostname    = node.Host,
-                Name        = node.Name,
-                Port        = node.Port,
+                Hostname    = detection.Host,
+                Name        = detection.Name,
+                Port        = detection.Port,
                 Id          = 0 // Default value for no node
             };
         }
