@@ -70,7 +70,7 @@ namespace RENMETIX.RestAPI.Channels
         {
             // The list is read into the base Channel type; JsonSubtypes builds each entry as the
             // subtype named by its "product" value.
-            IRestRequest request = CreateRequest($"channels?alerts=true");
+            IRestRequest request = CreateRequest($"{apiPath}?alerts=true");
             IRestResponse<List<Channel>> response = await GetMultiResponseAsync(request).ConfigureAwait(false);
             return response.Data;
         }
