@@ -262,18 +262,16 @@ namespace RENMETIX.Milestone.ManagementPlugin.Services
             }
             
             ManagementServer server = new ManagementServer(EnvironmentManager.Instance.MasterSite);
-            // The variable name says analytics event, but this looks up an alarm definition by
-            // name.
-            var analyticsEvent = server.AlarmDefinitionFolder.AlarmDefinitions.ToList().FirstOrOptional(
+            var alarmDefinition = server.AlarmDefinitionFolder.AlarmDefinitions.ToList().FirstOrOptional(
                 e => e.Name == name);
-            if (!analyticsEvent.HasValue)
+            if (!alarmDefinition.HasValue)
             {
                 return;
             }
 
-            RemoveAlarmDefinitionServerTask removeAnalyticsEvent = server.AlarmDefinitionFolder.RemoveAlarmDefinition();
-            removeAnalyticsEvent.ItemSelection = analyticsEvent.Value.Path;
-            removeAnalyticsEvent.Execute();
+            RemoveAlarmDefinitionServerTask removeAlarmDefinition = server.AlarmDefinitionFolder.RemoveAlarmDefinition();
+            removeAlarmDefinition.ItemSelection = alarmDefinition.Value.Path;
+            removeAlarmDefinition.Execute();
         }
 
         /// <summary>
@@ -297,9 +295,9 @@ namespace RENMETIX.Milestone.ManagementPlugin.Services
         private bool ExistsAlarmDefinition(string name)
         {
             ManagementServer server = new ManagementServer(EnvironmentManager.Instance.MasterSite);
-            var analyticsEvent = server.AlarmDefinitionFolder.AlarmDefinitions.ToList().FirstOrOptional(
+            var alarmDefinition = server.AlarmDefinitionFolder.AlarmDefinitions.ToList().FirstOrOptional(
                 e => e.Name == name);
-            return analyticsEvent.HasValue;
+            return alarmDefinition.HasValue;
         }
 
         /// <summary>
