@@ -160,11 +160,11 @@ namespace RENMETIX.Milestone.ManagementPlugin.Services
     /// </summary>
     public class Test
     {
-        private readonly RENMETIX.RestAPI.C3Proxy @this;
+        private readonly RENMETIX.RestAPI.C3Proxy c3Proxy;
 
         public Test(RENMETIX.RestAPI.C3Proxy c3Proxy)
         {
-            this.@this = c3Proxy;
+            this.c3Proxy = c3Proxy;
         }
 
         public async System.Threading.Tasks.Task<Models.TestResult> TestLogin(Common.Models.C3ServerConfiguration config)
@@ -175,7 +175,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.Services
             {
                 // If the login check returns false without throwing, IsOK stays unset and no error
                 // Result is set.
-                if (await @this.Login.IsLoggedInAsync())
+                if (await c3Proxy.Login.IsLoggedInAsync())
                 {
                     result.IsOK = true;
                 }
@@ -215,10 +215,10 @@ namespace RENMETIX.Milestone.ManagementPlugin.Services
 
             try
             {
-                var node = await @this.Nodes.GetAsync(config.NodeId);
+                var node = await c3Proxy.Nodes.GetAsync(config.NodeId);
                 // A node with no status entry counts as offline, the same as one that reports not
                 // online.
-                var status = (await @this.Status.GetAsync()).FirstOrOptional(x => x.NodeId == node.Id);
+                var status = (await c3Proxy.Status.GetAsync()).FirstOrOptional(x => x.NodeId == node.Id);
 
                 if (status.HasValue && status.Value.IsOnline)
                 {
@@ -263,7 +263,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.Services
 
             try
             {
-                @interface = await @this.Interfaces.GetAsync(config.DeviceId);
+                @interface = await c3Proxy.Interfaces.GetAsync(config.DeviceId);
 
                 if (@interface.InterfaceType != RENMETIX.RestAPI.Interfaces.InterfaceKind.Milestone)
                 {
@@ -292,7 +292,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.Services
             {
                 if ((result.Result == Common.Models.Result.OK) && (@interface != null))
                 {
-                    await @this.Interfaces.Test(@interface);
+                    await c3Proxy.Interfaces.Test(@interface);
                     result.IsOK = true;
                 }
             }
