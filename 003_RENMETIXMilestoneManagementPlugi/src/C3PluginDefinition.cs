@@ -116,8 +116,7 @@ namespace RENMETIX.Milestone.ManagementPlugin
 			workingCopy = new C3ServerConfiguration();
 			c3Proxy = new C3Proxy(mainConfig.ToConnectionConfiguration());
 
-			var whenAnyValue = mainConfig.WhenAnyValue(x => x.C3APIToken, x => x.C3Host, x => x.C3Port);
-			whenAnyValue.Subscribe(tuple =>
+			mainConfig.WhenAnyValue(x => x.C3APIToken, x => x.C3Host, x => x.C3Port).Subscribe(tuple =>
 			                       {
 				                       c3Proxy.ConnectionConfiguration.APIToken = tuple.Item1;
 				                       c3Proxy.ConnectionConfiguration.Host = tuple.Item2;

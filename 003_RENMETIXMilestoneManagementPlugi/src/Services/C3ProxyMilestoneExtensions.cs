@@ -41,9 +41,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.Services
             var nodes = await nodeAPI.DetectNodes();
             // The result lists known nodes first, then new ones, then others; a node listed in
             // more than one group appears more than once.
-            var flattened = nodes.KnownNodes.Concat(nodes.NewNodes).Concat(nodes.OtherNodes).ToList();
-
-            return flattened;
+            return nodes.KnownNodes.Concat(nodes.NewNodes).Concat(nodes.OtherNodes).ToList();
         }
 
         /// <summary>

@@ -117,8 +117,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 
 		private async Task InitializeTask(LoadResult result)
 		{
-			var channelCache1 = channelCache;
-			channelCache1.Clear();
+			channelCache.Clear();
 
 			if (Status.Initialized == result.GetStatus() || Status.InitializedButDisabled == result.GetStatus())
 			{
@@ -217,7 +216,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 		private async Task EditChannelTask(ChannelListEntry channel)
 		{
 			var endPoint = channel.IsCore ? $"channels/core/{channel.Product.ToLower()}/{channel.Id}" : $"channels/{channel.Product.ToLower()}/{channel.Id}";
-			var dialogResult = await EditChannelInteraction.Handle(endPoint);
+			await EditChannelInteraction.Handle(endPoint);
 
 			// The channel is reloaded whatever the dialog returned, so the list and the Milestone
 			// items follow the server state even after a cancel.
@@ -236,7 +235,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 
 			// The loop runs on a pool thread, so the counters are summed there and are only read
 			// after the await completes.
-			var verifyTask = Task.Run(async () =>
+			await Task.Run(async () =>
 			{
 				// A snapshot of the cache is taken so that changes to the cache during the loop do
 				// not affect the iteration.
@@ -249,8 +248,6 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 					milestoneService.RestoreMilestoneItems(oldChannel, verificationResult);
 				}
 			});
-
-			await verifyTask;
 
 			await ShowVerificationResult.Handle(Tuple.Create(eventCount, alarmDefCount));
 		}
