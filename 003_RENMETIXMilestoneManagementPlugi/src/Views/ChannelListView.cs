@@ -275,13 +275,13 @@ namespace RENMETIX.Milestone.ManagementPlugin.Views
 
                 d(channelOlv.OLVEvents()
                     .ButtonClick
-                    .Subscribe(args => HandleButtonClick.Execute(Tuple.Create(((CellEventArgs) args).ColumnIndex,
-                        ((CellEventArgs) args).Model as ChannelListEntry))));
+                    .Subscribe(args => HandleButtonClick.Execute(Tuple.Create(args.ColumnIndex,
+                        args.Model as ChannelListEntry))));
 
                 d(channelOlv.OLVEvents()
                     .ButtonClick
-                    .Select(x => Tuple.Create(((CellEventArgs) x).ColumnIndex,
-                        ((CellEventArgs) x).Model as ChannelListEntry))
+                    .Select(x => Tuple.Create(x.ColumnIndex,
+                        x.Model as ChannelListEntry))
                     .InvokeCommand(HandleButtonClick));
 
                 d(channelOlv.OLVEvents()
