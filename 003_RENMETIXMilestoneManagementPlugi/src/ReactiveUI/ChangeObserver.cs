@@ -20,13 +20,13 @@ namespace RENMETIX.Milestone.ManagementPlugin.ReactiveUI
         /// Owns every subscription made in InitSubscriptions; disposing it stops all change
         /// tracking at once.
         /// </summary>
-        private readonly CompositeDisposable d;
+        private readonly CompositeDisposable disposables;
         private readonly C3ServerConfiguration serverConfig;
 
         public ChangeObserver(C3ServerConfiguration serverConfig)
         {
             this.serverConfig = serverConfig;
-            d = new CompositeDisposable();
+            disposables = new CompositeDisposable();
             // Runs after serverConfig is assigned, because every subscription reads from it.
             InitSubscriptions();
         }
@@ -55,7 +55,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.ReactiveUI
         /// </summary>
         public void Dispose()
         {
-            d.Dispose();
+            disposables.Dispose();
         }
 
         private void InitSubscriptions()
@@ -65,67 +65,67 @@ namespace RENMETIX.Milestone.ManagementPlugin.ReactiveUI
             serverConfig.WhenValueChanged(x => x.Name, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsNameChanged)
-                .DisposeWith(d);
+                .DisposeWith(disposables);
 
             serverConfig.WhenValueChanged(x => x.C3Port, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsC3PortChanged)
-                .DisposeWith(d);
+                .DisposeWith(disposables);
 
             serverConfig.WhenValueChanged(x => x.C3Host, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsC3HostChanged)
-                .DisposeWith(d);
+                .DisposeWith(disposables);
 
             serverConfig.WhenValueChanged(x => x.C3Username, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsC3UsernameChanged)
-                .DisposeWith(d);
+                .DisposeWith(disposables);
 
             serverConfig.WhenValueChanged(x => x.C3Password, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsC3PasswordChanged)
-                .DisposeWith(d);
+                .DisposeWith(disposables);
 
             serverConfig.WhenValueChanged(x => x.C3APIToken, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsC3APITokenChanged)
-                .DisposeWith(d);
+                .DisposeWith(disposables);
 
             serverConfig.WhenValueChanged(x => x.MilestoneUsername, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsMilestoneUsernameChanged)
-                .DisposeWith(d);
+                .DisposeWith(disposables);
 
             serverConfig.WhenValueChanged(x => x.MilestonePassword, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsMilestonePasswordChanged)
-                .DisposeWith(d);
+                .DisposeWith(disposables);
 
             serverConfig.WhenValueChanged(x => x.MilestonePort, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsMilestonePortChanged)
-                .DisposeWith(d);
+                .DisposeWith(disposables);
 
             serverConfig.WhenValueChanged(x => x.AnalyticsEventPort, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsAnalyticsEventPortChanged)
-                .DisposeWith(d);
+                .DisposeWith(disposables);
 
             serverConfig.WhenValueChanged(x => x.MilestoneHost, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsMilestoneHostChanged)
-                .DisposeWith(d);
+                .DisposeWith(disposables);
 
             serverConfig.WhenValueChanged(x => x.AuthenticationKind, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsAuthenticationKindChanged)
-                .DisposeWith(d);
+                .DisposeWith(disposables);
 
             serverConfig.WhenValueChanged(x => x.NodeId, false)
                 .Select(_ => true)
                 .ToPropertyEx(this, vm => vm.IsNodeIdChanged)
-                .DisposeWith(d);
+                .DisposeWith(disposables);
         }
     }
 }

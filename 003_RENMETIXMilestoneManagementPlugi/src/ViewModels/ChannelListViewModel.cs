@@ -29,7 +29,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 
 		private readonly C3Proxy c3Proxy;
 		private readonly SourceCache<Channel, int> channelCache;
-		private readonly CompositeDisposable d;
+		private readonly CompositeDisposable disposables;
 		private readonly MilestoneService milestoneService;
 		private readonly C3ServerConfiguration serverConfig;
 		private readonly int updateInterval;
@@ -43,25 +43,25 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 			serverConfig = Locator.Current.GetService<C3ServerConfiguration>("main");
 			c3Proxy = Locator.Current.GetService<C3Proxy>();
 
-			d = new CompositeDisposable();
+			disposables = new CompositeDisposable();
 
 			// The interval is read in milliseconds; if the setting does not parse, 10000 (10
 			// seconds) is used.
 			updateInterval = int.TryParse(Settings.StatusRefreshUpdateInterval, out var interval) ? interval : 10000;
 			milestoneService = new MilestoneService();
 
-			channelCache = new SourceCache<Channel, int>(c => c.Id).DisposeWith(d);
+			channelCache = new SourceCache<Channel, int>(c => c.Id).DisposeWith(disposables);
 
 			Nodes = new List<Node>();
 
-			Initialize = ReactiveCommand.CreateFromTask<LoadResult>(InitializeTask).DisposeWith(d);
+			Initialize = ReactiveCommand.CreateFromTask<LoadResult>(InitializeTask).DisposeWith(disposables);
 
-			RefreshStatus = ReactiveCommand.CreateFromTask(RefreshStatusTask).DisposeWith(d);
+			RefreshStatus = ReactiveCommand.CreateFromTask(RefreshStatusTask).DisposeWith(disposables);
 
-			AddChannel = ReactiveCommand.CreateFromTask(AddChannelTask).DisposeWith(d);
-			DeleteChannel = ReactiveCommand.CreateFromTask<ChannelListEntry>(DeleteChannelTask).DisposeWith(d);
-			EditChannel = ReactiveCommand.CreateFromTask<ChannelListEntry>(EditChannelTask).DisposeWith(d);
-			VerifyAll = ReactiveCommand.CreateFromTask(VerifyAllTask).DisposeWith(d);
+			AddChannel = ReactiveCommand.CreateFromTask(AddChannelTask).DisposeWith(disposables);
+			DeleteChannel = ReactiveCommand.CreateFromTask<ChannelListEntry>(DeleteChannelTask).DisposeWith(disposables);
+			EditChannel = ReactiveCommand.CreateFromTask<ChannelListEntry>(EditChannelTask).DisposeWith(disposables);
+			VerifyAll = ReactiveCommand.CreateFromTask(VerifyAllTask).DisposeWith(disposables);
 			// Unlike the other commands, these two are not added to the disposable collection.
 			VerifyChannel = ReactiveCommand.CreateFromTask<ChannelListEntry>(VerifyChannelTask);
 			UpgradeDowngradeChannel = ReactiveCommand.CreateFromTask<ChannelListEntry>(UpgradeDowngradeChannelTask);
@@ -112,7 +112,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 		public void Dispose()
 		{
 			updateTask?.Dispose();
-			d.Dispose();
+			disposables.Dispose();
 		}
 
 		private async Task InitializeTask(LoadResult result)
@@ -291,7 +291,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 				updateTask?.Dispose();
 				channelCache.Clear();
 				ListViewEnabled = false;
-			}).DisposeWith(d);
+			}).DisposeWith(disposables);
 
 			// Channels must be set up here, before any command runs, because the status update and
 			// edit steps look entries up in it.
@@ -299,7 +299,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 				.Connect()
 				.Transform(ChannelListEntry.FromChannel)
 				.AsObservableCache()
-				.DisposeWith(d);
+				.DisposeWith(disposables);
 
 			// Ticks are raised on the UI scheduler so the status updates touch list entries on the
 			// UI thread.
