@@ -9,16 +9,16 @@ namespace RENMETIX.Milestone.ManagementPlugin.Utils
 		/// These converters accept a boxed value. Null gives an empty string, and any other type
 		/// throws, with no attempt to convert it.
 		/// </summary>
-		public static string BoolToOnlineStatus(object obj)
+		public static string BoolToOnlineStatus(object value)
 		{
-			if (obj == null)
+			if (value == null)
 			{
 				return "";
 			}
 			bool boolValue;
-			if (obj is bool)
+			if (value is bool)
 			{
-				boolValue = (bool)obj;
+				boolValue = (bool)value;
 			}
 			else
 			{
@@ -28,16 +28,16 @@ namespace RENMETIX.Milestone.ManagementPlugin.Utils
 			return (boolValue) ? Strings.LabelOnline : Strings.LabelOffline;
 		}
 
-		public static string BoolToYesNo(object obj)
+		public static string BoolToYesNo(object value)
 		{
-			if (obj == null)
+			if (value == null)
 			{
 				return "";
 			}
 			bool boolValue;
-			if (obj is bool)
+			if (value is bool)
 			{
-				boolValue = (bool)obj;
+				boolValue = (bool)value;
 			}
 			else
 			{
@@ -48,16 +48,16 @@ namespace RENMETIX.Milestone.ManagementPlugin.Utils
 			return (boolValue) ? Strings.LabelYes : "";
 		}
 
-		public static string DecimalToPercentage(object obj)
+		public static string DecimalToPercentage(object value)
 		{
-			if (obj == null)
+			if (value == null)
 			{
 				return "";
 			}
 			decimal decimalValue;
-			if (obj is decimal)
+			if (value is decimal)
 			{
-				decimalValue = (decimal)obj;
+				decimalValue = (decimal)value;
 			}
 			else
 			{
@@ -68,16 +68,16 @@ namespace RENMETIX.Milestone.ManagementPlugin.Utils
 			return $"{decimalValue.ToString("0.00")}%";
 		}
 
-		public static string TimeStampToTimeLabel(object obj)
+		public static string TimeStampToTimeLabel(object value)
 		{
-			if (obj == null)
+			if (value == null)
 			{
 				return "";
 			}
-			long intValue;
-			if (obj is long)
+			long seconds;
+			if (value is long)
 			{
-				intValue = (long)obj;
+				seconds = (long)value;
 			}
 			else
 			{
@@ -86,7 +86,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.Utils
 
 			// The value is in seconds. The format shows hours of the day only. 90,000 s is 1 day
 			// 1 hour and shows as "01:00:00", because whole days are dropped.
-			return TimeSpan.FromSeconds(intValue).ToString("hh\\:mm\\:ss");
+			return TimeSpan.FromSeconds(seconds).ToString("hh\\:mm\\:ss");
 		}
 	}
 }

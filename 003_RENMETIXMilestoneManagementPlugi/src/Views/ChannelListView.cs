@@ -227,10 +227,10 @@ namespace RENMETIX.Milestone.ManagementPlugin.Views
         /// Throws for any aspect that is not an int. An id not found in Nodes shows
         /// "NameUnresolved".
         /// </summary>
-        private string NodeIdToLabel(object obj)
+        private string NodeIdToLabel(object value)
         {
             int nodeId;
-            if (obj is int id)
+            if (value is int id)
                 nodeId = id;
             else
                 throw new ArgumentException("Only type int is allowed");

@@ -105,10 +105,10 @@ namespace RENMETIX.Milestone.ManagementPlugin.Models.Validation
         /// </summary>
         public new async System.Threading.Tasks.Task<Dictionary<string, string>> ValidateAsync(C3ServerConfiguration config)
         {
-            var r = await base.ValidateAsync(config);
+            var validationResult = await base.ValidateAsync(config);
             Dictionary<string, string> result = new Dictionary<string, string>();
 
-            r.Errors.ToList().ForEach(error =>
+            validationResult.Errors.ToList().ForEach(error =>
             {
                 if (!result.ContainsKey(error.ErrorCode))
                     result[error.ErrorCode] = error.ErrorMessage;

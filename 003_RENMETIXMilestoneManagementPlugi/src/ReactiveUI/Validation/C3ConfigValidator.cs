@@ -70,9 +70,9 @@ namespace RENMETIX.Milestone.ManagementPlugin.ReactiveUI.Validation
 
         private static bool IsValidPort(string port)
         {
-            int ptn;
+            int portNumber;
             // Accepts 1 to 65535 inclusive; "0", "65536", "-1" and non-numeric text all fail.
-            return int.TryParse(port, out ptn) && Enumerable.Range(1, 65535).Contains(ptn);
+            return int.TryParse(port, out portNumber) && Enumerable.Range(1, 65535).Contains(portNumber);
         }
     }
 

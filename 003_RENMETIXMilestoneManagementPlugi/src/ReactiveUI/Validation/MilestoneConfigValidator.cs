@@ -71,10 +71,10 @@ namespace RENMETIX.Milestone.ManagementPlugin.ReactiveUI.Validation
 
         private static bool IsValidPort(string port)
         {
-            int ptn;
+            int portNumber;
             // For example, "8080" passes, while "80.5" fails because int.TryParse rejects
             // decimals.
-            return int.TryParse(port, out ptn) && Enumerable.Range(1, 65535).Contains(ptn);
+            return int.TryParse(port, out portNumber) && Enumerable.Range(1, 65535).Contains(portNumber);
         }
     }
 
