@@ -220,12 +220,12 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 
 			// The channel is reloaded whatever the dialog returned, so the list and the Milestone
 			// items follow the server state even after a cancel.
-			var oldChannel = await c3Proxy.Channels.GetAsync(channel.Id);
+			var reloadedChannel = await c3Proxy.Channels.GetAsync(channel.Id);
 
-			channelCache.AddOrUpdate(oldChannel);
+			channelCache.AddOrUpdate(reloadedChannel);
 			
-			var verificationResult = milestoneService.VerifyMilestoneItems(oldChannel);
-			milestoneService.RestoreMilestoneItems(oldChannel, verificationResult);
+			var verificationResult = milestoneService.VerifyMilestoneItems(reloadedChannel);
+			milestoneService.RestoreMilestoneItems(reloadedChannel, verificationResult);
 		}
 
 		private async Task VerifyAllTask()
@@ -241,11 +241,11 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 				// not affect the iteration.
 				foreach (var channel in channelCache.Items.ToList())
 				{
-					var oldChannel = await c3Proxy.Channels.GetAsync(channel.Id);
-					var verificationResult = milestoneService.VerifyMilestoneItems(oldChannel);
+					var reloadedChannel = await c3Proxy.Channels.GetAsync(channel.Id);
+					var verificationResult = milestoneService.VerifyMilestoneItems(reloadedChannel);
 					eventCount += verificationResult.Item1.Count;
 					alarmDefCount += verificationResult.Item2.Count;
-					milestoneService.RestoreMilestoneItems(oldChannel, verificationResult);
+					milestoneService.RestoreMilestoneItems(reloadedChannel, verificationResult);
 				}
 			});
 
@@ -254,14 +254,14 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 
 		private async Task VerifyChannelTask(ChannelListEntry channel)
 		{
-			var oldChannel = await c3Proxy.Channels.GetAsync(channel.Id);
+			var reloadedChannel = await c3Proxy.Channels.GetAsync(channel.Id);
 
-			var verificationResult = milestoneService.VerifyMilestoneItems(oldChannel);
+			var verificationResult = milestoneService.VerifyMilestoneItems(reloadedChannel);
 
 			var eventCount = verificationResult.Item1.Count;
 			var alarmDefCount = verificationResult.Item2.Count;
 
-			milestoneService.RestoreMilestoneItems(oldChannel, verificationResult);
+			milestoneService.RestoreMilestoneItems(reloadedChannel, verificationResult);
 
 			await ShowVerificationResult.Handle(Tuple.Create(eventCount, alarmDefCount));
 		}
