@@ -34,7 +34,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 		private readonly C3ServerConfiguration serverConfig;
 		private readonly int updateInterval;
 		private IObservable<Unit> timer;
-		private IDisposable updateTask;
+		private IDisposable updateSubscription;
 
 		public ChannelListViewModel()
 		{
@@ -111,7 +111,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 
 		public void Dispose()
 		{
-			updateTask?.Dispose();
+			updateSubscription?.Dispose();
 			disposables.Dispose();
 		}
 
@@ -140,8 +140,8 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 
 				// Any earlier timer subscription is disposed first so that repeated initialization
 				// never runs two refresh loops at once.
-				updateTask?.Dispose();
-				updateTask = timer.InvokeCommand(RefreshStatus);
+				updateSubscription?.Dispose();
+				updateSubscription = timer.InvokeCommand(RefreshStatus);
 
 				ListViewEnabled = true;
 			}
@@ -288,7 +288,7 @@ namespace RENMETIX.Milestone.ManagementPlugin.ViewModels
 			// refreshes and clearing the list until Initialize runs again.
 			serverConfig.WhenValueChanged(x => x.ObjectId, true).Subscribe(_ =>
 			{
-				updateTask?.Dispose();
+				updateSubscription?.Dispose();
 				channelCache.Clear();
 				ListViewEnabled = false;
 			}).DisposeWith(disposables);
