@@ -307,11 +307,11 @@ namespace RENMETIX.Milestone.ManagementPlugin.Services
         /// <returns>List of rule names.</returns>
         private List<string> GetRuleNames(Channel channel)
         {
-            var eventsToAdd = new List<string>();
+            var ruleNames = new List<string>();
             
             if (channel is ArealVisChannel arealVis)
             {
-                arealVis.ArealVisRules.ForEach(rule => { eventsToAdd.Add(rule.MilestoneRule); });
+                arealVis.ArealVisRules.ForEach(rule => { ruleNames.Add(rule.MilestoneRule); });
             }
             else if (channel is CountVisChannel countVis)
             {
@@ -319,18 +319,18 @@ namespace RENMETIX.Milestone.ManagementPlugin.Services
                 // their own event and alarm.
                 countVis.CountVisRules.ForEach(rule =>
                 {
-                    eventsToAdd.Add(rule.MilestoneRuleEnter);
-                    eventsToAdd.Add(rule.MilestoneRuleLeave);
+                    ruleNames.Add(rule.MilestoneRuleEnter);
+                    ruleNames.Add(rule.MilestoneRuleLeave);
                 });
             }
             else if (channel is ObjectVisChannel objectVis)
             {
-                objectVis.ObjectVisRules.ForEach(rule => { eventsToAdd.Add(rule.MilestoneRule); });
+                objectVis.ObjectVisRules.ForEach(rule => { ruleNames.Add(rule.MilestoneRule); });
             }
             
             // A channel of any other type gives an empty list, so nothing is created, removed or
             // reported missing for it.
-            return eventsToAdd;
+            return ruleNames;
         }
 
         /// <summary>
