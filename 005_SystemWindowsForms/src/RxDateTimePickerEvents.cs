@@ -9,7 +9,7 @@ namespace System.Windows.Forms
 {
     /// <summary>
     /// Exposes DateTimePicker events as observables, on top of the control events inherited from
-    /// ControlEvents. Every property builds a fresh cold observable on each read. Nothing touches
+    /// RxControlEvents. Every property builds a fresh cold observable on each read. Nothing touches
     /// the picker until a subscription is made, and every subscription owns its own event handler.
     /// </summary>
     public class RxDateTimePickerEvents : System.Windows.Forms.RxControlEvents

@@ -9,7 +9,7 @@ namespace System.Windows.Forms
 {
     /// <summary>
     /// Exposes DomainUpDown events as observables, in addition to those inherited from
-    /// UpDownBaseEvents. Each read returns a new observable, and each subscription holds its own
+    /// RxUpDownBaseEvents. Each read returns a new observable, and each subscription holds its own
     /// handler until it is disposed.
     /// </summary>
     public class RxDomainUpDownEvents : System.Windows.Forms.RxUpDownBaseEvents

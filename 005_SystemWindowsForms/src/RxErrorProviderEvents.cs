@@ -9,7 +9,7 @@ namespace System.Windows.Forms
 {
     /// <summary>
     /// Exposes the ErrorProvider's RightToLeftChanged event as an observable, alongside the
-    /// component events inherited from ComponentEvents.
+    /// component events inherited from RxComponentEvents.
     /// </summary>
     public class RxErrorProviderEvents : System.ComponentModel.RxComponentEvents
     {

@@ -10,7 +10,7 @@ namespace System.Windows.Forms
 {
     /// <summary>
     /// Exposes the FileDialog's FileOk event as an observable, in addition to the events from
-    /// CommonDialogEvents.
+    /// RxCommonDialogEvents.
     /// </summary>
     public class RxFileDialogEvents : System.Windows.Forms.RxCommonDialogEvents
     {

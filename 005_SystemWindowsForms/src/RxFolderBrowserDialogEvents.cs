@@ -9,7 +9,7 @@ namespace System.Windows.Forms
 {
     /// <summary>
     /// Exposes the FolderBrowserDialog's HelpRequest event as an observable, alongside the events
-    /// inherited from CommonDialogEvents.
+    /// inherited from RxCommonDialogEvents.
     /// </summary>
     public class RxFolderBrowserDialogEvents : System.Windows.Forms.RxCommonDialogEvents
     {

@@ -9,7 +9,7 @@ namespace System.Windows.Forms
 {
     /// <summary>
     /// Exposes the FontDialog's Apply event as an observable, in addition to the events inherited
-    /// from CommonDialogEvents.
+    /// from RxCommonDialogEvents.
     /// </summary>
     public class RxFontDialogEvents : System.Windows.Forms.RxCommonDialogEvents
     {

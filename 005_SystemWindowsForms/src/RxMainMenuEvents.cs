@@ -11,7 +11,7 @@ namespace System.Windows.Forms
 {
     /// <summary>
     /// Observable wrapper for one MainMenu. It inherits the component-level events from
-    /// ComponentEvents and adds only Collapse.
+    /// RxComponentEvents and adds only Collapse.
     /// </summary>
     public class RxMainMenuEvents : System.ComponentModel.RxComponentEvents
     {

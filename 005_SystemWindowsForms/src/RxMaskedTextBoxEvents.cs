@@ -11,7 +11,7 @@ namespace System.Windows.Forms
 {
     /// <summary>
     /// Observable wrapper for one MaskedTextBox. Inherited text-box events come from
-    /// TextBoxBaseEvents, and only the masked-box additions are defined here.
+    /// RxTextBoxBaseEvents, and only the masked-box additions are defined here.
     /// </summary>
     public class RxMaskedTextBoxEvents : RxTextBoxBaseEvents
     {

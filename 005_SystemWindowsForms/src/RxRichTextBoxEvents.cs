@@ -6,7 +6,7 @@ namespace System.Windows.Forms
 
     /// <summary>
     /// These streams expose the RichTextBox events alongside the ones inherited from
-    /// TextBoxBaseEvents. The shape is the same throughout: a lazy attach, one handler per
+    /// RxTextBoxBaseEvents. The shape is the same throughout: a lazy attach, one handler per
     /// subscriber, and only the arguments are kept.
     /// </summary>
     public class RxRichTextBoxEvents : RxTextBoxBaseEvents

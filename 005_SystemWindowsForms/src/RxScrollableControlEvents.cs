@@ -5,7 +5,7 @@ namespace System.Windows.Forms
     using System.Reactive.Linq;
 
     /// <summary>
-    /// Only Scroll is exposed here. Any other Control events come from the ControlEvents base type.
+    /// Only Scroll is exposed here. Any other Control events come from the RxControlEvents base type.
     /// </summary>
     public class RxScrollableControlEvents : RxControlEvents
     {

@@ -12,7 +12,7 @@ using System.Reactive.Linq;
 namespace System.Windows.Forms
 {
 	/// <summary>
-	/// Exposes SplitContainer events as observables. As in ScrollBarEvents, each property read
+	/// Exposes SplitContainer events as observables. As in RxScrollBarEvents, each property read
 	/// yields an independent stream that only attaches on subscribe.
 	/// </summary>
 	public class RxSplitContainerEvents : RxContainerControlEvents

@@ -12,7 +12,7 @@ namespace System.Windows.Forms
         global::System.Windows.Forms.RxPanelEvents
     {
         /// <summary>
-        /// The wrapped TableLayoutPanel. Events declared on Panel come from the PanelEvents base
+        /// The wrapped TableLayoutPanel. Events declared on Panel come from the RxPanelEvents base
         /// class, and only CellPaint is added here.
         /// </summary>
         private TableLayoutPanel _this;

@@ -5,12 +5,12 @@ namespace System.Windows.Forms
     /// <summary>
     /// Observable Events for the <see cref="ToolStripButton"/> class.
     /// </summary>
-    /// <seealso cref="ToolStripItemEvents" />
+    /// <seealso cref="RxToolStripItemEvents" />
     public class RxToolStripButtonEvents : RxToolStripItemEvents
     {
         /// <summary>
         /// This is the button whose events are exposed, and it is read when a stream is subscribed
-        /// to. Events inherited from ToolStripItemEvents are exposed by the base class.
+        /// to. Events inherited from RxToolStripItemEvents are exposed by the base class.
         /// </summary>
         private ToolStripButton _this;
 

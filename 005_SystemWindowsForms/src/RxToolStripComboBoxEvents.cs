@@ -5,12 +5,12 @@ namespace System.Windows.Forms
     /// <summary>
     /// Observable Events for the <see cref="ToolStripComboBox"/> class.
     /// </summary>
-    /// <seealso cref="ToolStripControlHostEvents" />
+    /// <seealso cref="RxToolStripControlHostEvents" />
     public class RxToolStripComboBoxEvents : RxToolStripControlHostEvents
     {
         /// <summary>
         /// This is the hosted combo box whose events are exposed, and it is read at subscription
-        /// time. Events common to hosted controls come from ToolStripControlHostEvents.
+        /// time. Events common to hosted controls come from RxToolStripControlHostEvents.
         /// </summary>
         private ToolStripComboBox _this;
 

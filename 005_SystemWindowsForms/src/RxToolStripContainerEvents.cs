@@ -32,7 +32,7 @@ namespace System.Windows.Forms
         }
 
 
-		#region Events Property BackColorChanged ToolStripContainerEvents
+		#region Events Property BackColorChanged RxToolStripContainerEvents
 		/// <summary>
 		/// Each property returns a new cold sequence. Keep the subscription and dispose it with the
 		/// view, or the handler stays attached to the container.
@@ -41,12 +41,12 @@ namespace System.Windows.Forms
 		#endregion //BackColorChanged
 
 
-		#region Events Property BackgroundImageChanged ToolStripContainerEvents
+		#region Events Property BackgroundImageChanged RxToolStripContainerEvents
 		public IObservable<EventArgs> BackgroundImageChanged{ get	{ return Observable.FromEventPattern<EventHandler, EventArgs>(x => _this.BackgroundImageChanged += x, x => _this.BackgroundImageChanged -= x ).Select(x => x.EventArgs);}}
 		#endregion //BackgroundImageChanged
 
 
-		#region Events Property BackgroundImageLayoutChanged ToolStripContainerEvents
+		#region Events Property BackgroundImageLayoutChanged RxToolStripContainerEvents
 		/// <summary>
 		/// This fires when the layout mode changes, not when the image itself changes. Use
 		/// BackgroundImageChanged for the image.
@@ -55,22 +55,22 @@ namespace System.Windows.Forms
 		#endregion //BackgroundImageLayoutChanged
 
 
-		#region Events Property CausesValidationChanged ToolStripContainerEvents
+		#region Events Property CausesValidationChanged RxToolStripContainerEvents
 		public IObservable<EventArgs> CausesValidationChanged{ get	{ return Observable.FromEventPattern<EventHandler, EventArgs>(x => _this.CausesValidationChanged += x, x => _this.CausesValidationChanged -= x ).Select(x => x.EventArgs);}}
 		#endregion //CausesValidationChanged
 
 
-		#region Events Property ContextMenuStripChanged ToolStripContainerEvents
+		#region Events Property ContextMenuStripChanged RxToolStripContainerEvents
 		public IObservable<EventArgs> ContextMenuStripChanged{ get	{ return Observable.FromEventPattern<EventHandler, EventArgs>(x => _this.ContextMenuStripChanged += x, x => _this.ContextMenuStripChanged -= x ).Select(x => x.EventArgs);}}
 		#endregion //ContextMenuStripChanged
 
 
-		#region Events Property CursorChanged ToolStripContainerEvents
+		#region Events Property CursorChanged RxToolStripContainerEvents
 		public IObservable<EventArgs> CursorChanged{ get	{ return Observable.FromEventPattern<EventHandler, EventArgs>(x => _this.CursorChanged += x, x => _this.CursorChanged -= x ).Select(x => x.EventArgs);}}
 		#endregion //CursorChanged
 
 
-		#region Events Property ForeColorChanged ToolStripContainerEvents
+		#region Events Property ForeColorChanged RxToolStripContainerEvents
 		public IObservable<EventArgs> ForeColorChanged{ get	{ return Observable.FromEventPattern<EventHandler, EventArgs>(x => _this.ForeColorChanged += x, x => _this.ForeColorChanged -= x ).Select(x => x.EventArgs);}}
 		#endregion //ForeColorChanged
     }
