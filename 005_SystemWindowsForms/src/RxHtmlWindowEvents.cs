@@ -13,11 +13,6 @@ namespace System.Windows.Forms
     /// subscribers must dispose them to release the window.
     /// </summary>
     [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
     public class RxHtmlWindowEvents
     {
         /// <summary>

@@ -14,15 +14,6 @@ namespace System.Windows.Forms
     /// subscriber still affects the control, but only if the subscriber runs synchronously.
     /// </summary>
     [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
     public class RxLabelEvents : RxControlEvents
     {
         /// <summary>

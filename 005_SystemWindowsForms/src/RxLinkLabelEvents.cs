@@ -10,7 +10,6 @@ namespace System.Windows.Forms
     /// on dispose, never complete and emit only the arguments.
     /// </summary>
     [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
     public class RxLinkLabelEvents : RxLabelEvents
     {
         /// <summary>

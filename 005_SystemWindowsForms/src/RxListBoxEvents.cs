@@ -15,15 +15,6 @@ namespace System.Windows.Forms
     /// Subscriptions hold a handler on the list box until they are disposed.
     /// </summary>
     [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
-    [SuppressMessage("ReSharper", "EventNeverSubscribedTo.Global")]
     public class RxListBoxEvents : RxListControlEvents
     {
         /// <summary>
