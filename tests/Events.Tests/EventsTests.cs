@@ -12,7 +12,7 @@ namespace ReactiveUI.Events.Winforms.Tests
     /// </summary>
     public class EventsTests
     {
-        /// <summary>Job 4, as the plug-ins use it: a combo box's SelectedIndexChanged and a menu item's Click.</summary>
+        /// <summary>As the plug-ins use it: a combo box's SelectedIndexChanged and a menu item's Click.</summary>
         [Fact]
         public void ComboBoxSelectionAndMenuItemClickFireUntilDisposed()
         {
